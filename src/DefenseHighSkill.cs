@@ -1,0 +1,56 @@
+using Framework;
+using UnityEngine;
+
+/// <summary>
+/// Makes the caster invincible for a time that grows with level and stacks.
+/// </summary>
+public class DefenseHighSkill:BaseSkill
+{
+	private int count = 1;
+
+	public DefenseHighSkill()
+	{
+		this.SetId(20);
+		this.SetTexturePath("DefenseHighIcon");
+		this.SetSkillDetails(string.Format(SkillConst.Defense_High_Description, this.GetInvincibleTime()));
+		this.SetSkillRank(SkillRank.Combe);
+		this.SetSkillType(SkillType.Defense);
+		this.SetAIAttackPower(0);
+		this.SetLevelPrice(SkillConst.Defense_High_Level_Price);
+	}
+
+	public override void EnemyCast(ControlBase controlBase, int count)
+	{
+		this.Cast(controlBase, count);
+	}
+
+	public override void Cast(ControlBase controlBase, int count)
+	{
+		DefenseHighSkill defenseHighSkill = new DefenseHighSkill
+		{
+			count = count
+		};
+		defenseHighSkill.SetCaster(controlBase);
+		defenseHighSkill.SetSkillLevel(this.GetSkillLevel());
+		defenseHighSkill.Create();
+	}
+
+	public override void ProcessEffect()
+	{
+		BuffUtil.TakeBuff(this.GetCaster(), new InvincibleBuff(this.GetCaster(), this.GetInvincibleTime()));
+		this.Destroy();
+	}
+
+	private float GetInvincibleTime()
+	{
+		// Stacks add time: level 2 with two stacks gives 8 seconds.
+		float num = 0f;
+		for (int i = 0; i < this.count; i++)
+		{
+			float num2 = 3f + (float)(this.CaculateSkillLevel() - 1) * 1f;
+			num += num2;
+		}
+		Debug.Log("Invincible time:" + num);
+		return num;
+	}
+}

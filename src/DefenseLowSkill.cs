@@ -1,0 +1,48 @@
+using Framework;
+using UnityEngine;
+
+/// <summary>
+/// Heals the caster by a share that depends only on level; the stack count passed to Cast is
+/// ignored.
+/// </summary>
+public class DefenseLowSkill:BaseSkill
+{
+	public DefenseLowSkill()
+	{
+		this.SetId(4);
+		this.SetTexturePath("DefenseLowIcon");
+		this.SetSkillDetails(string.Format(SkillConst.Defense_Low_Description, this.CaculateCure() * 100f));
+		this.SetSkillRank(SkillRank.None);
+		this.SetSkillType(SkillType.Defense);
+		this.SetAIAttackPower(0);
+		this.SetLevelPrice(SkillConst.Defense_Low_Level_Price);
+	}
+
+	public override void EnemyCast(ControlBase controlBase, int count)
+	{
+		this.Cast(controlBase, count);
+	}
+
+	public override void Cast(ControlBase controlBase, int count)
+	{
+		DefenseLowSkill defenseLowSkill = new DefenseLowSkill();
+		defenseLowSkill.SetCaster(controlBase);
+		defenseLowSkill.SetSkillLevel(this.GetSkillLevel());
+		defenseLowSkill.Create();
+	}
+
+	public override void ProcessEffect()
+	{
+		EffectUtils.TakeEffect(this.GetCaster(), "SkillEffect/HitEffect/DefenseLow", ControlSkeletonEnum.Body);
+		// The flat heal amount is 0 and only the ratio applies.
+		CureUtil.TakeCure(this.GetCaster(), 0, this.CaculateCure());
+		this.Destroy();
+	}
+
+	private float CaculateCure()
+	{
+		// The level term is computed before the float cast, yet it still keeps its fraction, so
+		// level 3 gives 0.2.
+		return 0.1f + (float)((this.CaculateSkillLevel() - 1) * 0.05f);
+	}
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class DefenseMiddleSkill : BaseSkill
+{
+    public DefenseMiddleSkill()
+    {
+        SetId(8);
+        SetTexturePath("DefenseMiddleIcon");
+        SetSkillDetails(SkillConst.Defense_Middle_Description);
+        SetSkillRank(SkillRank.Middle);
+        SetSkillType(SkillType.Defense);
+        SetAIAttackPower(0);
+    }
+
+    public override void EnemyCast(ControlBase controlBase, int count)
+    {
+        // Takes the level from the enemy skill at index 4 rather than from this instance, so the
+        // cast scales with what the enemy AI has learned.
+        ISkill epDef = SingletonMono<SkillManager>.Instance.GetEnemySkill(4);
+        DefenseMiddleSkill def = new DefenseMiddleSkill();
+        def.SetCaster(controlBase);
+        def.SetSkillLevel(epDef.GetSkillLevel());
+        def.Create();
+    }
+
+    public override void Cast(ControlBase controlBase, int count)
+    {
+        // Level comes from the player's skill at index 4; a fresh instance is built per cast so
+        // its caster and level are separate from this template.
+        ISkill pDef = SingletonMono<SkillManager>.Instance.GetSkill(4);
+        DefenseMiddleSkill def = new DefenseMiddleSkill();
+        def.SetCaster(controlBase);
+        def.SetSkillLevel(pDef.GetSkillLevel());
+        def.Create();
+    }
+
+    public override void ProcessEffect()
+    {
+        EffectUtils.TakeEffect(GetCaster(), "SkillEffect/HitEffect/DefenseMiddle", ControlSkeletonEnum.Body);
+        CureUtil.TakeCure(GetCaster(), 0, CaculateCure());
+        Destroy();
+    }
+    private float CaculateCure()
+    {
+        // Level 1 gives 0.1 × 1.1 = 0.11; level 3 gives (0.1 + 0.1) × 1.1 = 0.22.
+        return (0.1f + (float)((CaculateSkillLevel() - 1) * 0.05f)) * 1.1f;
+    }
+}

@@ -1,0 +1,126 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// 火焰技能
+/// </summary>
+public class FireLowSkill : BaseSkill
+{
+    public FireLowSkill()
+    {
+        SetId(2);
+        SetTexturePath("FireLowIcon");
+        SetSkillDetails(string.Format(SkillConst.Fire_Low_Description, CaculateLastTime()));
+        SetSkillRank(SkillRank.None);
+        SetSkillType(SkillType.Attack);
+        SetAIAttackPower(80);
+        SetLevelPrice(SkillConst.Fire_Low_Level_Price);
+    }
+
+    public override void EnemyCast(ControlBase controlBase, int count)
+    {
+        Cast(controlBase, count);
+    }
+    public override void Cast(ControlBase controlBase, int count)
+    {
+        ISkill fire = new FireLowSkill();
+        fire.SetCaster(controlBase);
+        fire.SetSkillLevel(GetSkillLevel());
+
+        SkillMono fireSkill = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
+        // Spawns slightly ahead of and above the caster so the projectile starts clear of its
+        // body.
+        Vector3 vector3 = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
+        // A positive x scale gives 0 degrees and a negative one gives -180, so the projectile
+        // faces the way the caster is turned.
+        fire.SetSkillMono(GameObject.Instantiate(fireSkill, vector3, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
+        fire.GetSkillMono().SetSkill(fire);
+        fire.Create();
+
+        // The velocity is set after Create, so the projectile moves one unit per second along the
+        // caster's facing.
+        fire.GetSkillMono().GetComponent<Rigidbody>().velocity = fire.GetCaster().transform.right;
+    }
+
+    public override void ProcessEffect()
+    {
+        // Runs only once something has been hit; until then the projectile stays alive.
+        if (GetEffectUnit().Count > 0)
+        {
+            EffectUtils.TakeEffect(GetEffectUnit().First(), "SkillEffect/HitEffect/FireLow", ControlSkeletonEnum.Body);
+            List<ControlBase> effectUnits = CaculateEffectUnit(GetEffectUnit().First());
+            for (int i = 0; i < effectUnits.Count; i++)
+            {
+                ControlBase controlBase = effectUnits[i];
+                DemageUtil.TakeDemage(controlBase, GetCaster(), CaculateDemage(), GetId(), false, 0);
+                BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, GetCaster(), CaculateLastTime(), GetId(), CaculateLastDemage(), 1f));
+            }
+            Destroy();
+        }
+    }
+    /// <summary>
+    /// The first unit hit is always included, then other opposing units within 0.3 units of it are
+    /// added, up to 3 in total with no duplicates.
+    /// </summary>
+    private List<ControlBase> CaculateEffectUnit(ControlBase controlBase)
+    {
+        List<ControlBase> list = new List<ControlBase>();
+        list.Add(controlBase);
+        int effectCount = 3;
+        Vector3 vector_1 = controlBase.transform.position;
+        List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(GetCaster());
+        for (int i = 0; i < againstUnits.Count; i++)
+        {
+            ControlBase c = againstUnits[i];
+            Vector3 vector_2 = c.transform.position;
+            if (Vector3.Distance(vector_1, vector_2) < 0.3f && !list.Contains(c))
+            {
+                if (list.Count > effectCount - 1)
+                {
+                    break;
+                }
+                else
+                {
+                    list.Add(c);
+                }
+            }
+        }
+
+        return list;
+    }
+
+    public override int GetAIAttackPower()
+    {
+        // With a base of 80, level 3 gives 80 + (int)(80 × 2 × 0.2) = 112.
+        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.2f);
+    }
+
+    private int CaculateDemage()
+    {
+        // Level 3 gives 20 + (int)(20 × 0.4) = 28 before scaling by the caster's attackParam.
+        int demage = 20 + (int)(20 * ((CaculateSkillLevel() - 1) * 0.2f));
+        if (GetCaster() != null)
+        {
+            demage = (int)(GetCaster().attackParam * demage);
+        }
+        return demage;
+    }
+    private int CaculateLastDemage()
+    {
+        int demage = 20 + (int)(20 * (CaculateSkillLevel() - 1) * 0.2f);
+        // Unlike the direct damage, this dereferences the caster without a null check.
+        demage = (int)(GetCaster().attackParam * demage);
+        return demage;
+    }
+    private float CaculateLastTime()
+    {
+        // Burn lasts 3 seconds at level 1 and one more second for each further level.
+        return 3 + 1 * (CaculateSkillLevel() - 1);
+    }
+
+    public override int GetAttack()
+    {
+        return CaculateDemage();
+    }
+}

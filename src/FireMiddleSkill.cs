@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// 火焰技能
+/// </summary>
+public class FireMiddleSkill : BaseSkill
+{
+    public FireMiddleSkill()
+    {
+        SetId(6);
+        SetTexturePath("FireMiddleIcon");
+        SetSkillDetails(SkillConst.Fire_Middle_Description);
+        SetSkillRank(SkillRank.Middle);
+        SetSkillType(SkillType.Attack);
+        SetAIAttackPower(80);
+    }
+
+    public override void EnemyCast(ControlBase controlBase, int count)
+    {
+        // The enemy level comes from enemy skill index 2, while the player cast reads player skill
+        // index 2.
+        ISkill epFire = SingletonMono<SkillManager>.Instance.GetEnemySkill(2);
+        ISkill fire = new FireMiddleSkill();
+        fire.SetCaster(controlBase);
+        fire.SetSkillLevel(epFire.GetSkillLevel());
+
+        SkillMono fireSkill = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
+        // The offset spawns the projectile just ahead of and above the caster.
+        Vector3 vector3 = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
+        // The rotation is 0 degrees when facing right and -180 when the x scale is negative.
+        fire.SetSkillMono(GameObject.Instantiate(fireSkill, vector3, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
+        fire.GetSkillMono().SetSkill(fire);
+        fire.Create();
+
+        // Set after Create; the speed is one unit per second along the caster's right axis.
+        fire.GetSkillMono().GetComponent<Rigidbody>().velocity = fire.GetCaster().transform.right;
+    }
+    public override void Cast(ControlBase controlBase, int count)
+    {
+        ISkill pfire = SingletonMono<SkillManager>.Instance.GetSkill(2);
+        ISkill fire = new FireMiddleSkill();
+        fire.SetCaster(controlBase);
+        fire.SetSkillLevel(pfire.GetSkillLevel());
+
+        SkillMono fireSkill = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
+        Vector3 vector3 = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
+        fire.SetSkillMono(GameObject.Instantiate(fireSkill, vector3, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
+        fire.GetSkillMono().SetSkill(fire);
+        fire.Create();
+
+        fire.GetSkillMono().GetComponent<Rigidbody>().velocity = fire.GetCaster().transform.right;
+    }
+
+    public override void ProcessEffect()
+    {
+        if (GetEffectUnit().Count > 0)
+        {
+            // This reuses the FireLow hit effect path.
+            EffectUtils.TakeEffect(GetEffectUnit().First(), "SkillEffect/HitEffect/FireLow", ControlSkeletonEnum.Body);
+            List<ControlBase> effectUnits = CaculateEffectUnit(GetEffectUnit().First());
+            for (int i = 0; i < effectUnits.Count; i++)
+            {
+                ControlBase controlBase = effectUnits[i];
+                DemageUtil.TakeDemage(controlBase, GetCaster(), CaculateDemage(), GetId(), false, 0);
+                BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, GetCaster(), CaculateLastTime(), GetId(), CaculateLastDemage(), 1f));
+            }
+            Destroy();
+        }
+    }
+    /// <summary>
+    /// Gathers the first unit hit plus opposing units within 0.3 units of it, up to 3 targets and
+    /// no duplicates.
+    /// </summary>
+    private List<ControlBase> CaculateEffectUnit(ControlBase controlBase)
+    {
+        List<ControlBase> list = new List<ControlBase>();
+        list.Add(controlBase);
+        int effectCount = 3;
+        Vector3 vector_1 = controlBase.transform.position;
+        List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(GetCaster());
+        for (int i = 0; i < againstUnits.Count; i++)
+        {
+            ControlBase c = againstUnits[i];
+            Vector3 vector_2 = c.transform.position;
+            if (Vector3.Distance(vector_1, vector_2) < 0.3f && !list.Contains(c))
+            {
+                if (list.Count > effectCount - 1)
+                {
+                    break;
+                }
+                else
+                {
+                    list.Add(c);
+                }
+            }
+        }
+
+        return list;
+    }
+    public override int GetAIAttackPower()
+    {
+        // This is the FireLow formula with a 1.1 multiplier; with a base of 80 at level 3, 112 ×
+        // 1.1 gives 123.
+        return (int)((aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.2f)) * 1.1f);
+    }
+
+    private int CaculateDemage()
+    {
+        int demage = 20 + (int)(20 * ((CaculateSkillLevel() - 1) * 0.2f));
+        // The 1.1 boost is truncated to an int before attackParam is applied, so level 1 gives
+        // (int)(20 × 1.1) = 22.
+        demage = (int)(demage * 1.1f);
+        demage = (int)(GetCaster().attackParam * demage);
+        return demage;
+    }
+    private int CaculateLastDemage()
+    {
+        int demage = 20 + (int)(20 * (CaculateSkillLevel() - 1) * 0.2f);
+        demage = (int)(demage * 1.1f);
+        // Burn damage per tick uses the same formula as the direct hit.
+        demage = (int)(GetCaster().attackParam * demage);
+        return demage;
+    }
+    private float CaculateLastTime()
+    {
+        // Level 1 gives 3.1 seconds, 0.1 longer than FireLow at the same level.
+        return 3 + 1 * (CaculateSkillLevel() - 1) + 0.1f;
+    }
+}

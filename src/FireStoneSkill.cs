@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using Framework;
+using UnityEngine;
+
+public class FireStoneSkill:BaseSkill
+{
+	private int count = 1;
+
+	/// <summary>
+	/// Damage lands one second after the cast, which lines up with the effect spawned in Cast.
+	/// </summary>
+	private float demageDelay = 1f;
+
+	public FireStoneSkill()
+	{
+		this.SetId(12);
+		this.SetTexturePath("FireStoneIcon");
+		this.SetSkillDetails(string.Format(SkillConst.Fire_Stone_Description, (0.05f * (float)(this.CaculateSkillLevel() - 1) + 0.2f) * 100f, this.CaculateLastTime()));
+		this.SetAttack(150);
+		this.SetSkillRank(SkillRank.Combe);
+		this.SetSkillType(SkillType.Attack);
+		this.SetAIAttackPower(150);
+		this.SetLevelPrice(SkillConst.Fire_Stone_Level_Price);
+		this.demageDelay = 1f;
+	}
+
+	public override void EnemyCast(ControlBase controlBase, int count)
+	{
+		this.Cast(controlBase, count);
+	}
+
+	public override void Cast(ControlBase controlBase, int count)
+	{
+		FireStoneSkill fireStoneSkill = new FireStoneSkill();
+		fireStoneSkill.count = count;
+		fireStoneSkill.SetCaster(controlBase);
+		fireStoneSkill.SetSkillLevel(this.GetSkillLevel());
+		fireStoneSkill.Create();
+		GameObject gameObject = ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/FireStone", Vector3.up * 1.6f, Quaternion.identity);
+		// The effect is mirrored by the sign of the caster's x scale so it faces the same way as
+		// the caster.
+		gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x * Mathf.Sign(fireStoneSkill.GetCaster().transform.localScale.x), gameObject.transform.localScale.y, gameObject.transform.localScale.z);
+	}
+
+	public override void ProcessEffect()
+	{
+		// Called each frame; it returns early until the delay runs out, then hits once and
+		// destroys itself.
+		this.demageDelay -= Time.deltaTime;
+		if (this.demageDelay > 0f)
+		{
+			return;
+		}
+		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		for (int i = 0; i < agaogaUnit.Count; i++)
+		{
+			ControlBase controlBase = agaogaUnit[i];
+			EffectUtils.TakeEffect(controlBase, "SkillEffect/HitEffect/FireLow", ControlSkeletonEnum.Body);
+			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
+			// The burn lasts a fixed 5 seconds at any level; only its damage per tick grows.
+			BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, this.GetCaster(), this.CaculateLastTime(), this.GetId(), this.CaculateContinueDemage(), 1f));
+		}
+		this.Destroy();
+	}
+
+	public override int GetAIAttackPower()
+	{
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * 0.15f);
+	}
+
+	private int CaculateDemage()
+	{
+		int num = 0;
+		for (int i = 0; i < this.count; i++)
+		{
+			// Level 3 gives 150 + 45 = 195 per stack, which is then scaled by attackParam when a
+			// caster exists.
+			int num2 = 150 + (int)(150f * (0.15f * (float)(this.CaculateSkillLevel() - 1)));
+			if (this.GetCaster() != null)
+			{
+				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+			}
+			num += num2;
+		}
+		return num;
+	}
+
+	private int CaculateContinueDemage()
+	{
+		// The burn ratio starts at 20% and adds 5% per level, so level 3 burns for 30% of the hit.
+		return (int)((float)this.CaculateDemage() * (0.05f * (float)(this.CaculateSkillLevel() - 1) + 0.2f));
+	}
+
+	private float CaculateLastTime()
+	{
+		return 5f;
+	}
+
+	public override int GetAttack()
+	{
+		return this.CaculateDemage();
+	}
+}

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using Framework;
+using UnityEngine;
+
+public class FireWaterSkill:BaseSkill
+{
+	private int count = 1;
+
+	public FireWaterSkill()
+	{
+		this.SetId(13);
+		this.SetTexturePath("FireWaterIcon");
+		// The description string is formatted with no arguments, so it shows no numbers from the
+		// level.
+		this.SetSkillDetails(string.Format(SkillConst.Fire_Water_Description, new object[0]));
+		this.SetSkillRank(SkillRank.Combe);
+		this.SetSkillType(SkillType.Attack);
+		this.SetAIAttackPower(250);
+		this.SetLevelPrice(SkillConst.Fire_Water_Level_Price);
+	}
+
+	public override void EnemyCast(ControlBase controlBase, int count)
+	{
+		this.Cast(controlBase, count);
+	}
+
+	public override void Cast(ControlBase controlBase, int count)
+	{
+		FireWaterSkill fireWaterSkill = new FireWaterSkill
+		{
+			count = count
+		};
+		fireWaterSkill.SetCaster(controlBase);
+		fireWaterSkill.SetSkillLevel(this.GetSkillLevel());
+		fireWaterSkill.Create();
+		UnityEngine.GameObject go = ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/FireWater", Vector3.up * 1.8f, Quaternion.identity);
+	}
+
+	public override void ProcessEffect()
+	{
+		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		float num = 1f;
+		// Damage falls off along the target list: the first unit takes 100%, the second 80%, and
+		// from the fifth on each takes 20%.
+		for (int i = 0; i < agaogaUnit.Count; i++)
+		{
+			ControlBase controlBase = agaogaUnit[i];
+			EffectUtils.TakeEffect(controlBase, "SkillEffect/HitEffect/FireLow", ControlSkeletonEnum.Body);
+			DemageUtil.TakeDemage(controlBase, this.GetCaster(), (int)((float)this.CaculateDemage() * num), this.GetId(), false, 0);
+			// The clamp keeps the multiplier at 0.2 or above however many targets there are.
+			num = Mathf.Clamp(num - 0.2f, 0.2f, 1f);
+		}
+		this.Destroy();
+	}
+
+	public override int GetAIAttackPower()
+	{
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * 0.25f);
+	}
+
+	private int CaculateDemage()
+	{
+		int num = 0;
+		for (int i = 0; i < this.count; i++)
+		{
+			// Level 2 gives 250 + 62 = 312 per stack before attackParam.
+			int num2 = 250 + (int)(250f * (0.25f * (float)(this.CaculateSkillLevel() - 1)));
+			if (this.GetCaster() != null)
+			{
+				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+			}
+			num += num2;
+		}
+		return num;
+	}
+
+	public override int GetAttack()
+	{
+		return this.CaculateDemage();
+	}
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Framework;
+using UnityEngine;
+
+/// <summary>
+/// A projectile that hits the first unit it touches and splashes every other opposing unit for a
+/// fraction of that damage.
+/// </summary>
+public class WaterFireSkill:BaseSkill
+{
+	private int count = 1;
+
+	public WaterFireSkill()
+	{
+		this.SetId(10);
+		this.SetTexturePath("WaterFireIcon");
+		this.SetSkillDetails(string.Format(SkillConst.Water_Fire_Description, (0.1f + (float)(this.CaculateSkillLevel() - 1) * 0.05f) * 100f));
+		this.SetSkillRank(SkillRank.High);
+		this.SetSkillType(SkillType.Attack);
+		this.SetAIAttackPower(250);
+		this.SetLevelPrice(SkillConst.Water_Fire_Level_Price);
+	}
+
+	public override void Cast(ControlBase controlBase, int count)
+	{
+		WaterFireSkill waterFireSkill = new WaterFireSkill();
+		waterFireSkill.count = count;
+		waterFireSkill.SetCaster(controlBase);
+		waterFireSkill.SetSkillLevel(this.GetSkillLevel());
+		// The prefab path comes from the template's texture path, which matches the new instance
+		// because both are set in the constructor.
+		SkillMono skillMono = ResourceManager.Instance.LoadSKill(WaterFireSkill.EffectPrefixPath + this.GetTexturePath());
+		Vector3 position = waterFireSkill.GetCaster().transform.position + waterFireSkill.GetCaster().transform.right * 0.01f + waterFireSkill.GetCaster().transform.up * 0.1f;
+		// A caster facing left, with negative x scale, rotates the projectile 180 degrees about z;
+		// a caster facing right leaves it unrotated.
+		waterFireSkill.SetSkillMono(UnityEngine.Object.Instantiate<SkillMono>(skillMono, position, Quaternion.Euler(0f, 0f, (Mathf.Sign(waterFireSkill.GetCaster().transform.localScale.x) - 1f) * 90f)));
+		// The mono is linked to the skill before Create, so any collision after that finds the
+		// skill already set.
+		waterFireSkill.GetSkillMono().SetSkill(waterFireSkill);
+		waterFireSkill.Create();
+		// The projectile moves at 3 units per second along the caster's right.
+		waterFireSkill.GetSkillMono().GetComponent<Rigidbody>().velocity = waterFireSkill.GetCaster().transform.right * 3f;
+	}
+
+	public override void EnemyCast(ControlBase controlBase, int count)
+	{
+		this.Cast(controlBase, count);
+	}
+
+	public override void ProcessEffect()
+	{
+		// Waits until something has been hit; the skill stays alive and checks again each update
+		// until then.
+		if (this.GetEffectUnit().Count > 0)
+		{
+			ControlBase controlBase = this.GetEffectUnit().First<ControlBase>();
+			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
+			EffectUtils.TakeEffect(controlBase, "SkillEffect/HitEffect/WaterFire", ControlSkeletonEnum.Body);
+			List<ControlBase> list = this.CaculateEffectUnit(controlBase);
+			for (int i = 0; i < list.Count; i++)
+			{
+				ControlBase controlBase2 = list[i];
+				EffectUtils.TakeEffect(controlBase2, "SkillEffect/HitEffect/WaterLowHit", ControlSkeletonEnum.Body);
+				DemageUtil.TakeDemage(controlBase2, this.GetCaster(), this.CaculateSputteringDemage(), this.GetId(), false, 0);
+				EffectUtils.TakeEffect(controlBase2, "SkillEffect/HitEffect/WaterFireSputtering", ControlSkeletonEnum.Body);
+			}
+			this.Destroy();
+		}
+	}
+
+	private List<ControlBase> CaculateEffectUnit(ControlBase controlBase)
+	{
+		List<ControlBase> list = new List<ControlBase>();
+		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		for (int i = 0; i < agaogaUnit.Count; i++)
+		{
+			ControlBase controlBase2 = agaogaUnit[i];
+			// Every opposing unit except the one struck directly gets splash, so the main target
+			// is not hit twice.
+			if (!(controlBase2 == controlBase))
+			{
+				list.Add(controlBase2);
+			}
+		}
+		return list;
+	}
+
+	public override int GetAIAttackPower()
+	{
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * 0.2f);
+	}
+
+	private int CaculateDemage()
+	{
+		int num = 0;
+		for (int i = 0; i < this.count; i++)
+		{
+			int num2 = 250 + (int)(250f * ((float)(this.CaculateSkillLevel() - 1) * 0.2f));
+			if (this.GetCaster() != null)
+			{
+				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+			}
+			num += num2;
+		}
+		return num;
+	}
+
+	private int CaculateSputteringDemage()
+	{
+		// Splash starts at 10% of the main hit and adds 5% per level; level 3 gives 20%.
+		return (int)((float)this.CaculateDemage() * (0.1f + (float)(this.CaculateSkillLevel() - 1) * 0.05f));
+	}
+
+	public override int GetAttack()
+	{
+		return this.CaculateDemage();
+	}
+}

@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using Framework;
+using UnityEngine;
+
+public class WaterStoneSkill:BaseSkill
+{
+	/// <summary>
+	/// Set to half a second in the constructor; hit and slow land after that delay.
+	/// </summary>
+	private float demageDelay;
+
+	private int count = 1;
+
+	public WaterStoneSkill()
+	{
+		this.SetId(16);
+		this.SetTexturePath("WaterStoneIcon");
+		this.SetSkillDetails(string.Format(SkillConst.Water_Stone_Description, this.CaculateDecreaseSpeedTime(), (0.2f + (float)(this.CaculateSkillLevel() - 1) * 0.05f) * 100f));
+		this.SetSkillRank(SkillRank.High);
+		this.SetSkillType(SkillType.Attack);
+		this.SetAIAttackPower(200);
+		this.SetLevelPrice(SkillConst.Water_Stone_Level_Price);
+		this.demageDelay = 0.5f;
+	}
+
+	public override void EnemyCast(ControlBase controlBase, int count)
+	{
+		this.Cast(controlBase, count);
+	}
+
+	public override void Cast(ControlBase controlBase, int count)
+	{
+		WaterStoneSkill waterStoneSkill = new WaterStoneSkill();
+		waterStoneSkill.count = count;
+		waterStoneSkill.SetCaster(controlBase);
+		waterStoneSkill.SetSkillLevel(this.GetSkillLevel());
+		waterStoneSkill.Create();
+		GameObject gameObject = ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/WaterStone", Vector3.up * 1.6f, Quaternion.identity);
+		gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x * Mathf.Sign(waterStoneSkill.GetCaster().transform.localScale.x), gameObject.transform.localScale.y, gameObject.transform.localScale.z);
+		// The effect lifetime uses the template's level, which Cast copies over, so it matches the
+		// slow.
+		gameObject.GetComponent<WaterStoneEffect>().SetDestroy(this.CaculateDecreaseSpeedTime());
+	}
+
+	public override void ProcessEffect()
+	{
+		this.demageDelay -= Time.deltaTime;
+		if (this.demageDelay > 0f)
+		{
+			return;
+		}
+		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		for (int i = 0; i < agaogaUnit.Count; i++)
+		{
+			ControlBase controlBase = agaogaUnit[i];
+			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
+			// Slow time depends only on level, while the speed factor stacks with count.
+			BuffUtil.TakeBuff(controlBase, new DecreaseSpeedBuff(controlBase, this.CaculateDecreaseSpeedTime(), this.CaculateDecreaseSpeedValue()));
+		}
+		this.Destroy();
+	}
+
+	public override int GetAIAttackPower()
+	{
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * 0.2f);
+	}
+
+	private int CaculateDemage()
+	{
+		int num = 0;
+		for (int i = 0; i < this.count; i++)
+		{
+			int num2 = 200 + (int)(200f * (0.2f * (float)(this.CaculateSkillLevel() - 1)));
+			if (this.GetCaster() != null)
+			{
+				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+			}
+			num += num2;
+		}
+		return num;
+	}
+
+	private float CaculateDecreaseSpeedValue()
+	{
+		float num = 0.2f + (float)(this.CaculateSkillLevel() - 1) * 0.05f;
+		// Stacks multiply: level 1 with two stacks gives 0.8 * 0.8 = 0.64 of normal speed.
+		num = Mathf.Pow(1f - num, (float)this.count);
+		return num;
+	}
+
+	private float CaculateDecreaseSpeedTime()
+	{
+		return 5f + 1f * (float)(this.CaculateSkillLevel() - 1);
+	}
+
+	public override int GetAttack()
+	{
+		return this.CaculateDemage();
+	}
+}
