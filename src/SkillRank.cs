@@ -1,0 +1,8 @@
+public enum SkillRank
+{
+    None,
+    Middle,
+    High,
+    Combe,
+    Final
+}
