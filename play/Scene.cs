@@ -178,6 +178,7 @@ public class Scene
         }
         IEnumerable<Text> labels = canvas.GetComponentsInChildren<Text>().Where(t => t.gameObject.activeInHierarchy && t.GetComponentInParent<Toast>() == null && t.text != "");
         text.AppendLine("texts: " + string.Join(" | ", labels.Select(t => t.name + " " + t.text)));
+        text.AppendLine("chosen mode: " + string.Join(" ", new[] { Entry.StageModeButtonItem, Entry.EndlessModeButtonItem }.Where(m => m.ChooseButton.activeInHierarchy).Select(m => m.name)));
         text.AppendLine("windows: " + string.Join(", ", windows.Where(w => w.activeInHierarchy).Select(w => w.name)));
         text.AppendLine("toasts: " + string.Join(" | ", UnityEngine.Object.FindObjectsOfType<Toast>().Select(t => t.ToastStr.text)));
         text.AppendLine("buttons: " + string.Join(" ", Buttons.Where(b => b.Value.gameObject.activeInHierarchy).Select(b => b.Key)));
@@ -270,6 +271,7 @@ public class Scene
         Entry = screen.AddComponent<GameEntryUI>();
         Entry.StageModeButtonItem = ModeButton("stageMode", screen.transform, "闯关");
         Entry.EndlessModeButtonItem = ModeButton("endlessMode", screen.transform, "无尽");
+        Entry.EndlessModeButtonItem.ChooseButton.SetActive(false);
         Entry.stageContainer = Node("StageContainer", screen.transform);
         Entry.stageMiniIcon = Node("StageMiniIcon", Entry.stageContainer.transform).AddComponent<RawImage>();
         Entry.CurrentStageText = Label("Stage", Entry.stageContainer.transform);
