@@ -188,6 +188,10 @@ public class Scene
             text.AppendLine("spell bar: " + string.Join(" ", blocks.Select(b => (SkillEnum)b.GetBlockSkill().GetSkill().GetId())));
             text.AppendLine("combos lit: " + string.Join(" ", ComboItems.Where(c => c.SkillLight.gameObject.activeSelf).Select(c => c.SkillId)));
         }
+        if (screen == "skills")
+        {
+            text.AppendLine("skill icons shown: " + string.Join(" ", SkillItems.Where(i => i.Icon.gameObject.activeSelf).Select(i => i.skillId)));
+        }
         foreach (ControlBase unit in UnityEngine.Object.FindObjectsOfType<ControlBase>())
         {
             text.AppendLine(string.Format("unit: {0} {1} hp {2}/{3} shield {4} at {5:0.00}", unit.name, unit.tag, unit.hp, unit.maxHp, unit.shield, unit.transform.position.x));
