@@ -178,7 +178,10 @@ public class Scene
         }
         IEnumerable<Text> labels = canvas.GetComponentsInChildren<Text>().Where(t => t.gameObject.activeInHierarchy && t.GetComponentInParent<Toast>() == null && t.text != "");
         text.AppendLine("texts: " + string.Join(" | ", labels.Select(t => t.name + " " + t.text)));
-        text.AppendLine("chosen mode: " + string.Join(" ", new[] { Entry.StageModeButtonItem, Entry.EndlessModeButtonItem }.Where(m => m.ChooseButton.activeInHierarchy).Select(m => m.name)));
+        if (screen == "entry")
+        {
+            text.AppendLine("chosen mode: " + string.Join(" ", new[] { Entry.StageModeButtonItem, Entry.EndlessModeButtonItem }.Where(m => m.ChooseButton.activeSelf).Select(m => m.name)));
+        }
         text.AppendLine("windows: " + string.Join(", ", windows.Where(w => w.activeInHierarchy).Select(w => w.name)));
         text.AppendLine("toasts: " + string.Join(" | ", UnityEngine.Object.FindObjectsOfType<Toast>().Select(t => t.ToastStr.text)));
         text.AppendLine("buttons: " + string.Join(" ", Buttons.Where(b => b.Value.gameObject.activeInHierarchy).Select(b => b.Key)));
@@ -516,7 +519,7 @@ public class Scene
         Enemy<EnemyControl>(EnemyType.Domat, 500, 45, 1.5f, 1.5f, EnemyLevel.Tiger);
         Enemy<EnemyControl>(EnemyType.BigDomat, 1000, 70, 1.2f, 2, EnemyLevel.Ghost);
         Enemy<ArcherEnemyControl>(EnemyType.Archer, 200, 40, 0, 2, EnemyLevel.Wolf);
-        Enemy<DestructGoblinEnemy>(EnemyType.DestructGoblin, 150, 300, 3, 0.5f, EnemyLevel.Wolf).gameObject.AddComponent<GenerateVerticleSmoke>().smokeResource = smoke;
+        Enemy<DestructGoblinEnemy>(EnemyType.DestructGoblin, 150, 100, 3, 0.5f, EnemyLevel.Wolf).gameObject.AddComponent<GenerateVerticleSmoke>().smokeResource = smoke;
         Enemy<DragonEnemy>(EnemyType.Dragon, 3000, 120, 1, 2, EnemyLevel.Dragon);
         Enemy<DummyKingEnemy>(EnemyType.DummyKing, 3000, 100, 1, 2, EnemyLevel.Dragon);
         Enemy<DemonKingEnemy>(EnemyType.DemonKing, 5000, 150, 1, 2, EnemyLevel.God);

@@ -29,17 +29,18 @@ public class UnitManager : SingletonMono<UnitManager>
     }
 
     /// <summary>
-    /// Destroys every unit of the last game, the player included, and empties the lists.
+    /// Destroys every unit of the last game, the player included, and empties the lists. They go
+    /// at once, so a dead player cannot end the restarted game in the same frame.
     /// </summary>
     public void RemoveAllUsedControl()
     {
         foreach (List<ControlBase> units in new[] { players, enemies, mercenaries })
         {
-            foreach (ControlBase unit in units)
+            foreach (ControlBase unit in units.ToArray())
             {
                 if (unit != null)
                 {
-                    Destroy(unit.gameObject);
+                    DestroyImmediate(unit.gameObject);
                 }
             }
             units.Clear();

@@ -81,6 +81,29 @@ public static class TestGame
     }
 
     /// <summary>
+    /// Kills each enemy as it comes until the stage ends; returns whether it ended in time.
+    /// </summary>
+    public static bool KillAll(Scene scene, float seconds = 60)
+    {
+        return WaitUntil(scene, () =>
+        {
+            foreach (EnemyControl enemy in Enemies())
+            {
+                enemy.hp = 0;
+            }
+            return GameControl.isStageOver;
+        }, seconds);
+    }
+
+    /// <summary>
+    /// Spawns an enemy the way the spawner does.
+    /// </summary>
+    public static T Spawn<T>(EnemyType enemyType, float x) where T : ControlBase
+    {
+        return (T)SingletonMono<UnitManager>.Instance.GetUnit(enemyType).Create(new Vector3(x, 0, 0), enemyType);
+    }
+
+    /// <summary>
     /// Runs frames until the condition holds, at most the given seconds; returns whether it held.
     /// </summary>
     public static bool WaitUntil(Scene scene, System.Func<bool> condition, float seconds = 5)
