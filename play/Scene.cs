@@ -165,7 +165,8 @@ public class Scene
 
     /// <summary>
     /// What the player sees: the open screen, music, every visible text, open windows, toasts, the
-    /// spell bar, lit combos, the units on the field and floating numbers shown since last time.
+    /// spell bar, lit combos, the magic grid, the trail, the units on the field and floating
+    /// numbers shown since last time.
     /// </summary>
     public string Describe()
     {
@@ -190,6 +191,11 @@ public class Scene
             IEnumerable<BlockSkillMono> blocks = BlockContainer.GetComponentsInChildren<BlockSkillMono>().OrderBy(b => b.GetBlockSkill().GetIndex());
             text.AppendLine("spell bar: " + string.Join(" ", blocks.Select(b => (SkillEnum)b.GetBlockSkill().GetSkill().GetId())));
             text.AppendLine("combos lit: " + string.Join(" ", ComboItems.Where(c => c.SkillLight.gameObject.activeSelf).Select(c => c.SkillId)));
+            text.AppendLine("magic grid: " + string.Join(" ", MagicGrid.itemList.Select(i => i.skillImage.texture.name.Substring(i.skillImage.texture.name.LastIndexOf('/') + 1))));
+            if (Battle.trail.activeInHierarchy)
+            {
+                text.AppendLine(string.Format("trail: {0:0.00} {1:0.00}", Battle.trail.transform.position.x, Battle.trail.transform.position.y));
+            }
         }
         if (screen == "skills")
         {
@@ -353,7 +359,7 @@ public class Scene
         Battle.StageClearRewardText = Label("StageClearText", Battle.stageClearUI.transform);
         Battle.StageClearAdRewardText = Label("StageClearAdText", Battle.stageClearUI.transform);
         AddButton("stageClearOk", Battle.stageClearUI.transform, Battle.OnStageClearClick, UIShowEntry);
-        AddButton("stageClearAd", Battle.stageClearUI.transform, Battle.OnStageClearADClick);
+        AddButton("stageClearAd", Battle.stageClearUI.transform, Battle.OnStageClearADClick, UIShowEntryOnceAdWatched);
 
         Battle.GameOverUI = Panel("GameOverPanel", screen.transform);
         AddButton("gameOverRestart", Battle.GameOverUI.transform, Battle.OnRestartGameClick);
@@ -426,6 +432,18 @@ public class Scene
     private void UIShowEntry()
     {
         UI.ShowEntryUI();
+    }
+
+    /// <summary>
+    /// The stage-clear ad's button: a watched ad has ended the game and closed the clear panel, and
+    /// the start screen opens as after stageClearOk; without the network the panel stays.
+    /// </summary>
+    private void UIShowEntryOnceAdWatched()
+    {
+        if (!Battle.stageClearUI.activeSelf)
+        {
+            UI.ShowEntryUI();
+        }
     }
 
     /// <summary>

@@ -173,8 +173,16 @@ public class BattleTests
         Assert.False(scene.Battle.nextStageUI.activeSelf);
         Assert.Equal("x40", scene.Battle.StageClearDiamondCount.text);
         Assert.Equal(40, UserManager.Instance.GetUserDiamond());
+        scene.Run("network off");
+        scene.Run("click stageClearAd");
+        Assert.Contains("toasts: 无法连接到网络", scene.Describe());
+        Assert.True(scene.Battle.stageClearUI.activeSelf);
+        scene.Run("network on");
         scene.Run("click stageClearAd");
         Assert.Equal(120, UserManager.Instance.GetUserDiamond());
+        string shown = scene.Describe();
+        Assert.StartsWith("screen: entry", shown);
+        Assert.Contains("Diamonds 120", shown);
 
         scene = TestGame.StartStage(18);
         Assert.True(TestGame.KillAll(scene));
@@ -293,7 +301,9 @@ public class BattleTests
         scene.Run("touch 0.5 0.25");
         Assert.True(scene.Battle.trail.activeSelf);
         Assert.Equal(new Vector3(0.5f, 0.25f, -1), scene.Battle.trail.transform.position);
+        Assert.Contains("trail: 0.50 0.25\n", scene.Describe());
         scene.Run("release");
         Assert.False(scene.Battle.trail.activeSelf);
+        Assert.DoesNotContain("trail:", scene.Describe());
     }
 }

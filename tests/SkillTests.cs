@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 using static SkillEnum;
@@ -196,11 +197,15 @@ public class SkillTests
         {
             items[i].SpawnSkill(i < 5 ? (int)Early_Fire : (int)Early_Water);
         }
-        scene.Gesture("Early_Fire");
+        Assert.Contains("magic grid: FireLowIcon FireLowIcon FireLowIcon FireLowIcon FireLowIcon WaterLowIcon WaterLowIcon WaterLowIcon WaterLowIcon\n", scene.Describe());
+        scene.Run("gesture Early_Fire");
 
-        // Five matches are the second tier: Middle_Fire_Two, skill 12.
+        // Five matches are the second tier: Middle_Fire_Two, skill 12, drawn with the FireStone icon.
         Assert.Single(items, item => item.CheckSkill(12));
         Assert.All(items.Skip(5), item => Assert.True(item.CheckSkill((int)Early_Water)));
+        string grid = scene.Describe().Split('\n').Single(line => line.StartsWith("magic grid: "));
+        Assert.Single(Regex.Matches(grid, "FireStoneIcon"));
+        Assert.EndsWith(" WaterLowIcon WaterLowIcon WaterLowIcon WaterLowIcon", grid.TrimEnd());
     }
 
     [Fact]
