@@ -123,6 +123,10 @@ public class Scene
         {
             throw new ArgumentException("no visible button: " + name);
         }
+        if (button.GetComponentInParent<CanvasGroup>()?.interactable == false)
+        {
+            throw new ArgumentException("locked button: " + name);
+        }
         button.onClick.Invoke();
     }
 

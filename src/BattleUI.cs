@@ -316,10 +316,10 @@ public class BattleUI : MonoBehaviour
             ToastManager.Instance.ShowToast("无法连接到网络");
             return;
         }
-        AdvertisementManager.Instance.LoadRewardAd(SetAdNextStage, StageRewardAdSlotId);
         // The panel is locked while the ad runs so its buttons cannot be pressed twice; the
         // callback unlocks it again.
         nextStageUI.GetComponent<CanvasGroup>().interactable = false;
+        AdvertisementManager.Instance.LoadRewardAd(SetAdNextStage, StageRewardAdSlotId);
     }
 
     private void SetAdNextStage()
@@ -350,8 +350,8 @@ public class BattleUI : MonoBehaviour
             ToastManager.Instance.ShowToast("无法连接到网络", 2f);
             return;
         }
-        AdvertisementManager.Instance.LoadRewardAd(SetAdStageClear, StageRewardAdSlotId);
         stageClearUI.GetComponent<CanvasGroup>().interactable = false;
+        AdvertisementManager.Instance.LoadRewardAd(SetAdStageClear, StageRewardAdSlotId);
     }
 
     public void SetAdStageClear()

@@ -24,10 +24,11 @@ public class CharacterControAttackState : BaseCharacterControState<ControlBase>
 
     protected override void StateBreathe()
     {
-        // With an empty queue this returns to Idle, but the rest of this frame still runs.
+        // With an empty queue this returns to Idle and attacks no more.
         if (!StateReference.CheckQueue())
         {
             StateReference.ChangeCharacterState(CharacterEnum.Idle);
+            return;
         }
 
         attacTimer += Time.deltaTime;

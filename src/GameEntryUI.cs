@@ -74,6 +74,11 @@ public class GameEntryUI : MonoBehaviour
         AudioController.Instance?.BGMPlay("8-bit-water-stage-loop", 1f);
     }
 
+    private void OnDestroy()
+    {
+        UserManager.Instance.DiamondChange -= ReloadUserDiamon;
+    }
+
     private void ReloadUserDiamon(long diamon)
     {
         DiamonText.text = diamon.ToString();

@@ -47,7 +47,7 @@ public class SkillPromptContainer : MonoBehaviour
             {
                 var skillPromptItem = Instantiate(itemPrefab, this.transform);
                 var nextLinkSkill = SingletonMono<SkillManager>.Instance.GetSkill(s.GetNextLinkSkillId());
-                skillPromptItem.SetPromptData(nextLinkSkill.GetTexturePath(), s.GetTexturePath(), s.IsOneLinkingLeft());
+                skillPromptItem.SetPromptData(s.GetTexturePath(), nextLinkSkill.GetTexturePath(), s.IsOneLinkingLeft());
                 skillPromptList.Add(skillPromptItem);
             }
         }

@@ -11,9 +11,8 @@ public class WaterHighSkill : BaseSkill
     {
         SetId((int)SkillId.WaterHigh);
         SetTexturePath("WaterHighIcon");
-        // The shown chance uses level × 0.05 while IsCritical uses (level - 1) × 0.05, so the two
-        // can differ.
-        SetSkillDetails(string.Format(SkillConst.Water_High_Description, (0.1f + CaculateSkillLevel() * 0.05f) * 100,
+        // The shown chance is the one IsCritical rolls.
+        SetSkillDetails(string.Format(SkillConst.Water_High_Description, (0.1f + (CaculateSkillLevel() - 1) * 0.05f) * 100,
             GetCriticalRatio() * 100));
         SetSkillRank(SkillRank.Combe);
         SetSkillType(SkillType.Attack);

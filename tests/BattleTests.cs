@@ -162,6 +162,11 @@ public class BattleTests
         Assert.Equal(30, UserManager.Instance.GetUserDiamond());
         Assert.False(scene.Battle.nextStageUI.activeSelf);
         Assert.Equal(2, scene.EnemySpawner.currentLevel);
+
+        // The next clear panel is not left locked by the watched ad.
+        Assert.True(TestGame.KillAll(scene));
+        scene.Run("click nextStage");
+        Assert.Equal(3, scene.EnemySpawner.currentLevel);
     }
 
     [Fact]
@@ -184,7 +189,7 @@ public class BattleTests
         Assert.StartsWith("screen: entry", shown);
         Assert.Contains("Diamonds 120", shown);
 
-        scene = TestGame.StartStage(18);
+        scene.Run("click start");
         Assert.True(TestGame.KillAll(scene));
         scene.Run("click stageClearOk");
         scene.Frame();
