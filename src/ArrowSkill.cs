@@ -5,7 +5,7 @@ public class ArrowSkill : BaseSkill
 {
     public ArrowSkill()
     {
-        SetId(22);
+        SetId(SkillConst.Arrow_ID);
         SetTexturePath("ArrowIcon");
         SetSkillRank(SkillRank.None);
         SetSkillType(SkillType.Attack);

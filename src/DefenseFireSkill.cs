@@ -10,7 +10,7 @@ public class DefenseFireSkill:BaseSkill
 
 	public DefenseFireSkill()
 	{
-		this.SetId(18);
+		this.SetId(SkillConst.Defense_Fire_ID);
 		this.SetTexturePath("DefenseFireIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Defense_Fire_Description, this.GetAddDemageTime(), this.GetDemageValue() * 100f));
 		this.SetSkillRank(SkillRank.Combe);

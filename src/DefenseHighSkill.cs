@@ -10,7 +10,7 @@ public class DefenseHighSkill:BaseSkill
 
 	public DefenseHighSkill()
 	{
-		this.SetId(20);
+		this.SetId(SkillConst.Defense_High_ID);
 		this.SetTexturePath("DefenseHighIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Defense_High_Description, this.GetInvincibleTime()));
 		this.SetSkillRank(SkillRank.Combe);

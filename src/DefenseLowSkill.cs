@@ -9,7 +9,7 @@ public class DefenseLowSkill:BaseSkill
 {
 	public DefenseLowSkill()
 	{
-		this.SetId(4);
+		this.SetId(SkillConst.Defense_Low_ID);
 		this.SetTexturePath("DefenseLowIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Defense_Low_Description, this.CaculateCure() * 100f));
 		this.SetSkillRank(SkillRank.None);

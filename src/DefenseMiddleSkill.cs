@@ -4,7 +4,7 @@ public class DefenseMiddleSkill : BaseSkill
 {
     public DefenseMiddleSkill()
     {
-        SetId(8);
+        SetId(SkillConst.Defense_Middle_ID);
         SetTexturePath("DefenseMiddleIcon");
         SetSkillDetails(SkillConst.Defense_Middle_Description);
         SetSkillRank(SkillRank.Middle);
@@ -16,7 +16,7 @@ public class DefenseMiddleSkill : BaseSkill
     {
         // Takes the level from the enemy skill at index 4 rather than from this instance, so the
         // cast scales with what the enemy AI has learned.
-        ISkill epDef = SingletonMono<SkillManager>.Instance.GetEnemySkill(4);
+        ISkill epDef = SingletonMono<SkillManager>.Instance.GetEnemySkill(SkillConst.Defense_Low_ID);
         DefenseMiddleSkill def = new DefenseMiddleSkill();
         def.SetCaster(controlBase);
         def.SetSkillLevel(epDef.GetSkillLevel());
@@ -27,7 +27,7 @@ public class DefenseMiddleSkill : BaseSkill
     {
         // Level comes from the player's skill at index 4; a fresh instance is built per cast so
         // its caster and level are separate from this template.
-        ISkill pDef = SingletonMono<SkillManager>.Instance.GetSkill(4);
+        ISkill pDef = SingletonMono<SkillManager>.Instance.GetSkill(SkillConst.Defense_Low_ID);
         DefenseMiddleSkill def = new DefenseMiddleSkill();
         def.SetCaster(controlBase);
         def.SetSkillLevel(pDef.GetSkillLevel());

@@ -5,7 +5,7 @@ public class DefenseWaterSkill : BaseSkill
     private int count = 1;
     public DefenseWaterSkill()
     {
-        SetId(19);
+        SetId(SkillConst.Defense_Water_ID);
         SetTexturePath("DefenseWaterIcon");
         SetSkillDetails(string.Format(SkillConst.Defense_Water_Description, CaculateDecreaseDemageTime(), CaculateDecreaseDemage() * 100));
         SetSkillRank(SkillRank.High);

@@ -15,7 +15,7 @@ public class DestroyBlockAnimation : BaseBlockAnimation
         int skillId = GetReference().GetComponent<BlockSkillMono>().GetBlockSkill().GetSkill().GetId();
         switch (skillId)
         {
-            case 2:
+            case SkillConst.Fire_Low_ID:
                 {
                     // Random.Range with int arguments excludes the upper bound, so this yields 1,
                     // 2 or 3.
@@ -23,19 +23,19 @@ public class DestroyBlockAnimation : BaseBlockAnimation
                     ResourceManager.Instance.LoadEffect("Block/BlockBreakRed" + number.ToString("00"), GetReference().transform.position, Quaternion.identity);
                 }
                 break;
-            case 1:
+            case SkillConst.Water_Low_ID:
                 {
                     int number = UnityEngine.Random.Range(1, 4);
                     ResourceManager.Instance.LoadEffect("Block/BlockBreakBlue" + number.ToString("00"), GetReference().transform.position, Quaternion.identity);
                 }
                 break;
-            case 3:
+            case SkillConst.Stone_Low_ID:
                 {
                     int number = UnityEngine.Random.Range(1, 4);
                     ResourceManager.Instance.LoadEffect("Block/BlockBreakYellow" + number.ToString("00"), GetReference().transform.position, Quaternion.identity);
                 }
                 break;
-            case 4:
+            case SkillConst.Defense_Low_ID:
                 {
                     int number = UnityEngine.Random.Range(1, 4);
                     ResourceManager.Instance.LoadEffect("Block/BlockBreakGreen" + number.ToString("00"), GetReference().transform.position, Quaternion.identity);

@@ -24,8 +24,8 @@ public class DragonEnemy : EnemyControl
         var list = new List<ISkill>();
         // Skills 2 and 6 are fixed. If an id is absent, Find gives null, and that null still goes
         // into the list.
-        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == 2));
-        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == 6));
+        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == SkillConst.Fire_Low_ID));
+        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == SkillConst.Fire_Middle_ID));
         return list;
     }
 }

@@ -23,9 +23,9 @@ public class DummyKingEnemy : EnemyControl
     {
         var list = new List<ISkill>();
         // Skills 1, 5 and 9 are fixed. A missing id still adds a null entry.
-        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == 1));
-        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == 5));
-        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == 9));
+        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == SkillConst.Water_Low_ID));
+        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == SkillConst.Water_Middle_ID));
+        list.Add(SingletonMono<SkillManager>.Instance.GetAllEnemySkill().Find(a => a.GetId() == SkillConst.Water_High_ID));
         return list;
     }
 }

@@ -12,7 +12,7 @@ public class FinalSkill:BaseSkill
 
 	public FinalSkill()
 	{
-		this.SetId(21);
+		this.SetId(SkillConst.Final_Skill_ID);
 		this.SetTexturePath("FinalSkillIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Final_Skill_Description, this.CaculateLastTime(), this.CaculateSkillLevel() * 0.2f * 100f));
 		this.SetSkillRank(SkillRank.Final);

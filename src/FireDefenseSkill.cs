@@ -10,7 +10,7 @@ public class FireDefenseSkill:BaseSkill
 
 	public FireDefenseSkill()
 	{
-		this.SetId(14);
+		this.SetId(SkillConst.Fire_Defense_ID);
 		this.SetTexturePath("FireDefenseIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Fire_Defense_Description, this.CaculateCastTime(), this.CaculatePercentage() * 100f));
 		this.SetSkillRank(SkillRank.High);

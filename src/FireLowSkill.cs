@@ -9,7 +9,7 @@ public class FireLowSkill : BaseSkill
 {
     public FireLowSkill()
     {
-        SetId(2);
+        SetId(SkillConst.Fire_Low_ID);
         SetTexturePath("FireLowIcon");
         SetSkillDetails(string.Format(SkillConst.Fire_Low_Description, CaculateLastTime()));
         SetSkillRank(SkillRank.None);

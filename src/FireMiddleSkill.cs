@@ -9,7 +9,7 @@ public class FireMiddleSkill : BaseSkill
 {
     public FireMiddleSkill()
     {
-        SetId(6);
+        SetId(SkillConst.Fire_Middle_ID);
         SetTexturePath("FireMiddleIcon");
         SetSkillDetails(SkillConst.Fire_Middle_Description);
         SetSkillRank(SkillRank.Middle);
@@ -21,7 +21,7 @@ public class FireMiddleSkill : BaseSkill
     {
         // The enemy level comes from enemy skill index 2, while the player cast reads player skill
         // index 2.
-        ISkill epFire = SingletonMono<SkillManager>.Instance.GetEnemySkill(2);
+        ISkill epFire = SingletonMono<SkillManager>.Instance.GetEnemySkill(SkillConst.Fire_Low_ID);
         ISkill fire = new FireMiddleSkill();
         fire.SetCaster(controlBase);
         fire.SetSkillLevel(epFire.GetSkillLevel());
@@ -39,7 +39,7 @@ public class FireMiddleSkill : BaseSkill
     }
     public override void Cast(ControlBase controlBase, int count)
     {
-        ISkill pfire = SingletonMono<SkillManager>.Instance.GetSkill(2);
+        ISkill pfire = SingletonMono<SkillManager>.Instance.GetSkill(SkillConst.Fire_Low_ID);
         ISkill fire = new FireMiddleSkill();
         fire.SetCaster(controlBase);
         fire.SetSkillLevel(pfire.GetSkillLevel());

@@ -13,7 +13,7 @@ public class FireStoneSkill:BaseSkill
 
 	public FireStoneSkill()
 	{
-		this.SetId(12);
+		this.SetId(SkillConst.Fire_Stone_ID);
 		this.SetTexturePath("FireStoneIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Fire_Stone_Description, (0.05f * (float)(this.CaculateSkillLevel() - 1) + 0.2f) * 100f, this.CaculateLastTime()));
 		this.SetAttack(150);

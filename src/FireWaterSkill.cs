@@ -8,7 +8,7 @@ public class FireWaterSkill:BaseSkill
 
 	public FireWaterSkill()
 	{
-		this.SetId(13);
+		this.SetId(SkillConst.Fire_Water_ID);
 		this.SetTexturePath("FireWaterIcon");
 		// The description string is formatted with no arguments, so it shows no numbers from the
 		// level.

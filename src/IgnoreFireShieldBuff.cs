@@ -11,8 +11,8 @@ public class IgnoreFireShieldBuff : BuffBase
 
     public IgnoreFireShieldBuff(ControlBase controlBase) : base(controlBase, BuffType.GetDemage, BuffEffectType.PositiveBuff | BuffEffectType.IgnoreShield, BuffCoverType.StandAlone, float.PositiveInfinity)
     {
-        ignoreSkillList.Add(2);
-        ignoreSkillList.Add(6);
+        ignoreSkillList.Add(SkillConst.Fire_Low_ID);
+        ignoreSkillList.Add(SkillConst.Fire_Middle_ID);
     }
 
     public override int GetPriority()

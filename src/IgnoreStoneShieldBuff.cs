@@ -11,8 +11,8 @@ public class IgnoreStoneShieldBuff : BuffBase
 
     public IgnoreStoneShieldBuff(ControlBase controlBase) : base(controlBase, BuffType.GetDemage, BuffEffectType.PositiveBuff | BuffEffectType.IgnoreShield, BuffCoverType.StandAlone, float.PositiveInfinity)
     {
-        ignoreSkillList.Add(3);
-        ignoreSkillList.Add(7);
+        ignoreSkillList.Add(SkillConst.Stone_Low_ID);
+        ignoreSkillList.Add(SkillConst.Stone_Middle_ID);
     }
 
     public override int GetPriority()

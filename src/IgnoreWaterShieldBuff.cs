@@ -11,8 +11,8 @@ public class IgnoreWaterShieldBuff : BuffBase
 
     public IgnoreWaterShieldBuff(ControlBase controlBase) : base(controlBase, BuffType.GetDemage, BuffEffectType.PositiveBuff | BuffEffectType.IgnoreShield, BuffCoverType.StandAlone, float.PositiveInfinity)
     {
-        ignoreSkillList.Add(1);
-        ignoreSkillList.Add(5);
+        ignoreSkillList.Add(SkillConst.Water_Low_ID);
+        ignoreSkillList.Add(SkillConst.Water_Middle_ID);
     }
 
     public override int GetPriority()

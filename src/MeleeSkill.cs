@@ -7,7 +7,7 @@ public class MeleeSkill : BaseSkill
 {
     public MeleeSkill()
     {
-        SetId(23);
+        SetId(SkillConst.Melee_ID);
         SetTexturePath("MeleeIcon");
         SetSkillRank(SkillRank.None);
         SetSkillType(SkillType.Attack);

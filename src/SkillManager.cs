@@ -343,7 +343,7 @@ public class SkillManager : SingletonMono<SkillManager>
 
         if (dic.Count == 3)
         {
-            skillId = 21; //融汇技能
+            skillId = SkillConst.Final_Skill_ID; //融汇技能
         }
 
         if (skillId != -1)

@@ -11,7 +11,7 @@ public class StoneDefenseSkill : BaseSkill
 
 	public StoneDefenseSkill()
 	{
-		this.SetId(17);
+		this.SetId(SkillConst.Stone_Defense_ID);
 		this.SetTexturePath("StoneDefenseIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Stone_Defense_Description, this.CaculateCatWallBlood()));
 		this.SetSkillRank(SkillRank.Combe);

@@ -13,7 +13,7 @@ public class WaterDefenseSkill:BaseSkill
 
 	public WaterDefenseSkill()
 	{
-		this.SetId(11);
+		this.SetId(SkillConst.Water_Defense_ID);
 		this.SetTexturePath("WaterDefenseIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Water_Defense_Description, this.GetSuckTime(), this.CaculateSuckValue() * 100f));
 		this.SetSkillRank(SkillRank.High);

@@ -14,7 +14,7 @@ public class WaterFireSkill:BaseSkill
 
 	public WaterFireSkill()
 	{
-		this.SetId(10);
+		this.SetId(SkillConst.Water_Fire_ID);
 		this.SetTexturePath("WaterFireIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Water_Fire_Description, (0.1f + (float)(this.CaculateSkillLevel() - 1) * 0.05f) * 100f));
 		this.SetSkillRank(SkillRank.High);

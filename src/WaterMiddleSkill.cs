@@ -9,7 +9,7 @@ public class WaterMiddleSkill : BaseSkill
 {
     public WaterMiddleSkill()
     {
-        SetId(5);
+        SetId(SkillConst.Water_Middle_ID);
         SetTexturePath("WaterMiddleIcon");
         SetSkillDetails(SkillConst.Water_Middle_Description);
         SetSkillRank(SkillRank.Middle);
@@ -23,7 +23,7 @@ public class WaterMiddleSkill : BaseSkill
     /// </summary>
     public override void EnemyCast(ControlBase controlBase, int count)
     {
-        ISkill skill = SingletonMono<SkillManager>.Instance.GetEnemySkill(1);
+        ISkill skill = SingletonMono<SkillManager>.Instance.GetEnemySkill(SkillConst.Water_Low_ID);
         // Each cast builds a fresh skill instance so every projectile carries its own caster,
         // level and hit list.
         ISkill waterMiddleSkill = new WaterMiddleSkill();
@@ -46,7 +46,7 @@ public class WaterMiddleSkill : BaseSkill
     /// </summary>
     public override void Cast(ControlBase controlBase, int count)
     {
-        ISkill skill = SingletonMono<SkillManager>.Instance.GetSkill(1);
+        ISkill skill = SingletonMono<SkillManager>.Instance.GetSkill(SkillConst.Water_Low_ID);
         ISkill waterMiddleSkill = new WaterMiddleSkill();
         waterMiddleSkill.SetCaster(controlBase);
         waterMiddleSkill.SetSkillLevel(skill.GetSkillLevel());

@@ -13,7 +13,7 @@ public class WaterStoneSkill:BaseSkill
 
 	public WaterStoneSkill()
 	{
-		this.SetId(16);
+		this.SetId(SkillConst.Water_Stone_ID);
 		this.SetTexturePath("WaterStoneIcon");
 		this.SetSkillDetails(string.Format(SkillConst.Water_Stone_Description, this.CaculateDecreaseSpeedTime(), (0.2f + (float)(this.CaculateSkillLevel() - 1) * 0.05f) * 100f));
 		this.SetSkillRank(SkillRank.High);
