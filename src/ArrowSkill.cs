@@ -9,7 +9,7 @@ public class ArrowSkill : BaseSkill
         SetTexturePath("ArrowIcon");
         SetSkillRank(SkillRank.None);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(250);
+        SetAIAttackPower(SkillConst.Arrow_AI_DEMAGE);
     }
 
     public override void Cast(ControlBase controlBase, int count)

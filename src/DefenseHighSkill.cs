@@ -15,7 +15,7 @@ public class DefenseHighSkill:BaseSkill
 		this.SetSkillDetails(string.Format(SkillConst.Defense_High_Description, this.GetInvincibleTime()));
 		this.SetSkillRank(SkillRank.Combe);
 		this.SetSkillType(SkillType.Defense);
-		this.SetAIAttackPower(0);
+		this.SetAIAttackPower(SkillConst.Defense_High_AI_Attack_Power);
 		this.SetLevelPrice(SkillConst.Defense_High_Level_Price);
 	}
 
@@ -47,7 +47,7 @@ public class DefenseHighSkill:BaseSkill
 		float num = 0f;
 		for (int i = 0; i < this.count; i++)
 		{
-			float num2 = 3f + (float)(this.CaculateSkillLevel() - 1) * 1f;
+			float num2 = SkillConst.Defense_High_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Defense_High_LevelUp_Time;
 			num += num2;
 		}
 		Debug.Log("Invincible time:" + num);

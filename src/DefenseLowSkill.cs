@@ -14,7 +14,7 @@ public class DefenseLowSkill:BaseSkill
 		this.SetSkillDetails(string.Format(SkillConst.Defense_Low_Description, this.CaculateCure() * 100f));
 		this.SetSkillRank(SkillRank.None);
 		this.SetSkillType(SkillType.Defense);
-		this.SetAIAttackPower(0);
+		this.SetAIAttackPower(SkillConst.Defense_Low_AI_Demage);
 		this.SetLevelPrice(SkillConst.Defense_Low_Level_Price);
 	}
 
@@ -43,6 +43,6 @@ public class DefenseLowSkill:BaseSkill
 	{
 		// The level term is computed before the float cast, yet it still keeps its fraction, so
 		// level 3 gives 0.2.
-		return 0.1f + (float)((this.CaculateSkillLevel() - 1) * 0.05f);
+		return SkillConst.Defense_Low_Cure_Percentage + (float)((this.CaculateSkillLevel() - 1) * SkillConst.Defense_Low_LevelUp_Add_Cure_percentage);
 	}
 }

@@ -42,7 +42,7 @@ public class DefenseWaterSkill : BaseSkill
         float lastTime = 0;
         for (int i = 0; i < count; i++)
         {
-            float decreaseDamageTime = 5 + (int)(1 * (CaculateSkillLevel() - 1));
+            float decreaseDamageTime = SkillConst.Defense_Water_Last_Time + SkillConst.Defense_Water_LevelUp_Add_Last_Time * (CaculateSkillLevel() - 1);
             lastTime += decreaseDamageTime;
         }
 
@@ -52,6 +52,6 @@ public class DefenseWaterSkill : BaseSkill
     {
         // Level 1 gives 0.2 and level 5 gives 0.4; the clamp keeps the fraction within 0 to 1 at
         // any level.
-        return Mathf.Clamp01((0.2f + (CaculateSkillLevel() - 1) * 0.05f));
+        return Mathf.Clamp01((SkillConst.Defense_Water_Decrease_Demage + (CaculateSkillLevel() - 1) * SkillConst.Defense_Water_LevelUp_Add_Decrease_Demage));
     }
 }

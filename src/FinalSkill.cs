@@ -14,11 +14,11 @@ public class FinalSkill:BaseSkill
 	{
 		this.SetId(SkillConst.Final_Skill_ID);
 		this.SetTexturePath("FinalSkillIcon");
-		this.SetSkillDetails(string.Format(SkillConst.Final_Skill_Description, this.CaculateLastTime(), this.CaculateSkillLevel() * 0.2f * 100f));
+		this.SetSkillDetails(string.Format(SkillConst.Final_Skill_Description, this.CaculateLastTime(), this.CaculateSkillLevel() * SkillConst.Final_Skill_Last_Attack * 100f));
 		this.SetSkillRank(SkillRank.Final);
 		this.SetSkillType(SkillType.Attack);
-		this.SetAIAttackPower(200);
-		this.SetAttack(200);
+		this.SetAIAttackPower(SkillConst.Final_Skill_AI_Demage);
+		this.SetAttack(SkillConst.Final_Skill_Attack);
 		this.SetLevelPrice(SkillConst.Final_Skill_Level_Price);
 	}
 
@@ -50,7 +50,7 @@ public class FinalSkill:BaseSkill
 			// time.
 			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
 			BuffUtil.TakeBuff(controlBase, new DizzyBuff(controlBase, this.CaculateLastTime()));
-			BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, this.GetCaster(), this.CaculateLastTime(), this.GetId(), this.CaculateLastDemage(), 1f));
+			BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, this.GetCaster(), this.CaculateLastTime(), this.GetId(), this.CaculateLastDemage(), SkillConst.Final_Skill_Time_Tick));
 		}
 		// Runs after the damage loop and before Destroy, so the caster's stack count is still set
 		// when it is handed on.
@@ -60,7 +60,7 @@ public class FinalSkill:BaseSkill
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * ((float)(this.CaculateSkillLevel() - 1) * 0.2f));
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * ((float)(this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Attack));
 	}
 
 	private int CaculateDemage()
@@ -69,7 +69,7 @@ public class FinalSkill:BaseSkill
 		int num = 0;
 		for (int i = 0; i < this.count; i++)
 		{
-			int num2 = 200 + (int)(200f * ((float)(this.CaculateSkillLevel() - 1) * 0.2f));
+			int num2 = SkillConst.Final_Skill_Attack + (int)(SkillConst.Final_Skill_Attack * ((float)(this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Attack));
 			num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
 			num += num2;
 		}
@@ -79,7 +79,7 @@ public class FinalSkill:BaseSkill
 	private int CaculateLastDemage()
 	{
 		// Burn per tick is a fifth of the total hit, so it also grows with stacks.
-		return (int)((float)this.CaculateDemage() * 0.2f);
+		return (int)((float)this.CaculateDemage() * SkillConst.Final_Skill_Last_Attack);
 	}
 
 	private float CaculateLastTime()
@@ -88,7 +88,7 @@ public class FinalSkill:BaseSkill
 		// Stacks add time: level 1 with two stacks gives 6 seconds.
 		for (int i = 0; i < this.count; i++)
 		{
-			float num2 = 3f + (float)(this.CaculateSkillLevel() - 1) * 1f;
+			float num2 = SkillConst.Final_Skill_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Time;
 			num += num2;
 		}
 		return num;

@@ -45,7 +45,7 @@ public class FireDefenseSkill:BaseSkill
 	public float CaculateCastTime()
 	{
 		// Duration is per-stack time times the count, so level 2 with two stacks gives 12 seconds.
-		return (5f + (float)(this.CaculateSkillLevel() - 1) * 1f) * (float)this.count;
+		return (SkillConst.Fire_Defense_Last_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Fire_Defense_LevelUp_Add_Last_Time) * (float)this.count;
 	}
 
 	public float CaculatePercentage()
@@ -55,7 +55,7 @@ public class FireDefenseSkill:BaseSkill
 		float num = 0f;
 		for (int i = 0; i < this.count; i++)
 		{
-			num += 0.1f + (float)(this.CaculateSkillLevel() - 1) * 0.02f;
+			num += SkillConst.Fire_Defense_Reflex + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Fire_Defense_LevelUp_Add_Reflex;
 		}
 		return num;
 	}

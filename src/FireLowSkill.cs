@@ -14,7 +14,7 @@ public class FireLowSkill : BaseSkill
         SetSkillDetails(string.Format(SkillConst.Fire_Low_Description, CaculateLastTime()));
         SetSkillRank(SkillRank.None);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(80);
+        SetAIAttackPower(SkillConst.Fire_Low_AI_DEMAGE);
         SetLevelPrice(SkillConst.Fire_Low_Level_Price);
     }
 
@@ -54,7 +54,7 @@ public class FireLowSkill : BaseSkill
             {
                 ControlBase controlBase = effectUnits[i];
                 DemageUtil.TakeDemage(controlBase, GetCaster(), CaculateDemage(), GetId(), false, 0);
-                BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, GetCaster(), CaculateLastTime(), GetId(), CaculateLastDemage(), 1f));
+                BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, GetCaster(), CaculateLastTime(), GetId(), CaculateLastDemage(), SkillConst.Fire_Low_Last_Tick));
             }
             Destroy();
         }
@@ -67,14 +67,14 @@ public class FireLowSkill : BaseSkill
     {
         List<ControlBase> list = new List<ControlBase>();
         list.Add(controlBase);
-        int effectCount = 3;
+        int effectCount = SkillConst.Fire_Low_Last_Target_Count;
         Vector3 vector_1 = controlBase.transform.position;
         List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(GetCaster());
         for (int i = 0; i < againstUnits.Count; i++)
         {
             ControlBase c = againstUnits[i];
             Vector3 vector_2 = c.transform.position;
-            if (Vector3.Distance(vector_1, vector_2) < 0.3f && !list.Contains(c))
+            if (Vector3.Distance(vector_1, vector_2) < SkillConst.Fire_Low_Last_Target_Range && !list.Contains(c))
             {
                 if (list.Count > effectCount - 1)
                 {
@@ -93,13 +93,13 @@ public class FireLowSkill : BaseSkill
     public override int GetAIAttackPower()
     {
         // With a base of 80, level 3 gives 80 + (int)(80 × 2 × 0.2) = 112.
-        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.2f);
+        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * SkillConst.Fire_Low_LevelUp_Add_AI_Demage);
     }
 
     private int CaculateDemage()
     {
         // Level 3 gives 20 + (int)(20 × 0.4) = 28 before scaling by the caster's attackParam.
-        int demage = 20 + (int)(20 * ((CaculateSkillLevel() - 1) * 0.2f));
+        int demage = SkillConst.Fire_Low_Attack + (int)(SkillConst.Fire_Low_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Fire_Low_LevelUp_Add_Attack));
         if (GetCaster() != null)
         {
             demage = (int)(GetCaster().attackParam * demage);
@@ -108,7 +108,7 @@ public class FireLowSkill : BaseSkill
     }
     private int CaculateLastDemage()
     {
-        int demage = 20 + (int)(20 * (CaculateSkillLevel() - 1) * 0.2f);
+        int demage = SkillConst.Fire_Low_Last_Attack + (int)(SkillConst.Fire_Low_Last_Attack * (CaculateSkillLevel() - 1) * SkillConst.Fire_Low_LevelUp_Last_Add_Attack);
         // Unlike the direct damage, this dereferences the caster without a null check.
         demage = (int)(GetCaster().attackParam * demage);
         return demage;
@@ -116,7 +116,7 @@ public class FireLowSkill : BaseSkill
     private float CaculateLastTime()
     {
         // Burn lasts 3 seconds at level 1 and one more second for each further level.
-        return 3 + 1 * (CaculateSkillLevel() - 1);
+        return SkillConst.Fire_Low_Last_Time + SkillConst.Fire_Low_LevelUp_Last_Add_Time * (CaculateSkillLevel() - 1);
     }
 
     public override int GetAttack()

@@ -14,7 +14,7 @@ public class FireMiddleSkill : BaseSkill
         SetSkillDetails(SkillConst.Fire_Middle_Description);
         SetSkillRank(SkillRank.Middle);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(80);
+        SetAIAttackPower(SkillConst.Fire_Low_AI_DEMAGE);
     }
 
     public override void EnemyCast(ControlBase controlBase, int count)
@@ -64,7 +64,7 @@ public class FireMiddleSkill : BaseSkill
             {
                 ControlBase controlBase = effectUnits[i];
                 DemageUtil.TakeDemage(controlBase, GetCaster(), CaculateDemage(), GetId(), false, 0);
-                BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, GetCaster(), CaculateLastTime(), GetId(), CaculateLastDemage(), 1f));
+                BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, GetCaster(), CaculateLastTime(), GetId(), CaculateLastDemage(), SkillConst.Fire_Low_Last_Tick));
             }
             Destroy();
         }
@@ -77,14 +77,14 @@ public class FireMiddleSkill : BaseSkill
     {
         List<ControlBase> list = new List<ControlBase>();
         list.Add(controlBase);
-        int effectCount = 3;
+        int effectCount = SkillConst.Fire_Low_Last_Target_Count;
         Vector3 vector_1 = controlBase.transform.position;
         List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(GetCaster());
         for (int i = 0; i < againstUnits.Count; i++)
         {
             ControlBase c = againstUnits[i];
             Vector3 vector_2 = c.transform.position;
-            if (Vector3.Distance(vector_1, vector_2) < 0.3f && !list.Contains(c))
+            if (Vector3.Distance(vector_1, vector_2) < SkillConst.Fire_Low_Last_Target_Range && !list.Contains(c))
             {
                 if (list.Count > effectCount - 1)
                 {
@@ -103,22 +103,22 @@ public class FireMiddleSkill : BaseSkill
     {
         // This is the FireLow formula with a 1.1 multiplier; with a base of 80 at level 3, 112 ×
         // 1.1 gives 123.
-        return (int)((aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.2f)) * 1.1f);
+        return (int)((aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * SkillConst.Fire_Low_LevelUp_Add_AI_Demage)) * SkillConst.Fire_Middle_Attack_Percentage);
     }
 
     private int CaculateDemage()
     {
-        int demage = 20 + (int)(20 * ((CaculateSkillLevel() - 1) * 0.2f));
+        int demage = SkillConst.Fire_Low_Attack + (int)(SkillConst.Fire_Low_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Fire_Low_LevelUp_Add_Attack));
         // The 1.1 boost is truncated to an int before attackParam is applied, so level 1 gives
         // (int)(20 × 1.1) = 22.
-        demage = (int)(demage * 1.1f);
+        demage = (int)(demage * SkillConst.Fire_Middle_Attack_Percentage);
         demage = (int)(GetCaster().attackParam * demage);
         return demage;
     }
     private int CaculateLastDemage()
     {
-        int demage = 20 + (int)(20 * (CaculateSkillLevel() - 1) * 0.2f);
-        demage = (int)(demage * 1.1f);
+        int demage = SkillConst.Fire_Low_Last_Attack + (int)(SkillConst.Fire_Low_Last_Attack * (CaculateSkillLevel() - 1) * SkillConst.Fire_Low_LevelUp_Last_Add_Attack);
+        demage = (int)(demage * SkillConst.Fire_Middle_Attack_Percentage);
         // Burn damage per tick uses the same formula as the direct hit.
         demage = (int)(GetCaster().attackParam * demage);
         return demage;
@@ -126,6 +126,6 @@ public class FireMiddleSkill : BaseSkill
     private float CaculateLastTime()
     {
         // Level 1 gives 3.1 seconds, 0.1 longer than FireLow at the same level.
-        return 3 + 1 * (CaculateSkillLevel() - 1) + 0.1f;
+        return SkillConst.Fire_Low_Last_Time + SkillConst.Fire_Low_LevelUp_Last_Add_Time * (CaculateSkillLevel() - 1) + 0.1f;
     }
 }

@@ -15,11 +15,11 @@ public class FireStoneSkill:BaseSkill
 	{
 		this.SetId(SkillConst.Fire_Stone_ID);
 		this.SetTexturePath("FireStoneIcon");
-		this.SetSkillDetails(string.Format(SkillConst.Fire_Stone_Description, (0.05f * (float)(this.CaculateSkillLevel() - 1) + 0.2f) * 100f, this.CaculateLastTime()));
-		this.SetAttack(150);
+		this.SetSkillDetails(string.Format(SkillConst.Fire_Stone_Description, (SkillConst.Fire_Stone_LevelUp_Add_Last_Attack * (float)(this.CaculateSkillLevel() - 1) + SkillConst.Fire_Stone_Last_Attack) * 100f, this.CaculateLastTime()));
+		this.SetAttack(SkillConst.Fire_Stone_Attack);
 		this.SetSkillRank(SkillRank.Combe);
 		this.SetSkillType(SkillType.Attack);
-		this.SetAIAttackPower(150);
+		this.SetAIAttackPower(SkillConst.Fire_Stone_AI_DEMAGE);
 		this.SetLevelPrice(SkillConst.Fire_Stone_Level_Price);
 		this.demageDelay = 1f;
 	}
@@ -58,14 +58,14 @@ public class FireStoneSkill:BaseSkill
 			EffectUtils.TakeEffect(controlBase, "SkillEffect/HitEffect/FireLow", ControlSkeletonEnum.Body);
 			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
 			// The burn lasts a fixed 5 seconds at any level; only its damage per tick grows.
-			BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, this.GetCaster(), this.CaculateLastTime(), this.GetId(), this.CaculateContinueDemage(), 1f));
+			BuffUtil.TakeBuff(controlBase, new BurnBuff(controlBase, this.GetCaster(), this.CaculateLastTime(), this.GetId(), this.CaculateContinueDemage(), SkillConst.Fire_Stone_Last_Tick));
 		}
 		this.Destroy();
 	}
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * 0.15f);
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * SkillConst.Fire_Stone_LevelUp_Add_Attack);
 	}
 
 	private int CaculateDemage()
@@ -75,7 +75,7 @@ public class FireStoneSkill:BaseSkill
 		{
 			// Level 3 gives 150 + 45 = 195 per stack, which is then scaled by attackParam when a
 			// caster exists.
-			int num2 = 150 + (int)(150f * (0.15f * (float)(this.CaculateSkillLevel() - 1)));
+			int num2 = SkillConst.Fire_Stone_Attack + (int)(SkillConst.Fire_Stone_Attack * (SkillConst.Fire_Stone_LevelUp_Add_Attack * (float)(this.CaculateSkillLevel() - 1)));
 			if (this.GetCaster() != null)
 			{
 				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
@@ -88,12 +88,12 @@ public class FireStoneSkill:BaseSkill
 	private int CaculateContinueDemage()
 	{
 		// The burn ratio starts at 20% and adds 5% per level, so level 3 burns for 30% of the hit.
-		return (int)((float)this.CaculateDemage() * (0.05f * (float)(this.CaculateSkillLevel() - 1) + 0.2f));
+		return (int)((float)this.CaculateDemage() * (SkillConst.Fire_Stone_LevelUp_Add_Last_Attack * (float)(this.CaculateSkillLevel() - 1) + SkillConst.Fire_Stone_Last_Attack));
 	}
 
 	private float CaculateLastTime()
 	{
-		return 5f;
+		return SkillConst.Fire_Stone_Last_Time;
 	}
 
 	public override int GetAttack()

@@ -15,7 +15,7 @@ public class FireWaterSkill:BaseSkill
 		this.SetSkillDetails(string.Format(SkillConst.Fire_Water_Description, new object[0]));
 		this.SetSkillRank(SkillRank.Combe);
 		this.SetSkillType(SkillType.Attack);
-		this.SetAIAttackPower(250);
+		this.SetAIAttackPower(SkillConst.Fire_Water_AI_DEMAGE);
 		this.SetLevelPrice(SkillConst.Fire_Water_Level_Price);
 	}
 
@@ -55,7 +55,7 @@ public class FireWaterSkill:BaseSkill
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * 0.25f);
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * SkillConst.Fire_Water_LevelUp_Add_Attack);
 	}
 
 	private int CaculateDemage()
@@ -64,7 +64,7 @@ public class FireWaterSkill:BaseSkill
 		for (int i = 0; i < this.count; i++)
 		{
 			// Level 2 gives 250 + 62 = 312 per stack before attackParam.
-			int num2 = 250 + (int)(250f * (0.25f * (float)(this.CaculateSkillLevel() - 1)));
+			int num2 = SkillConst.Fire_Water_Attack + (int)(SkillConst.Fire_Water_Attack * (SkillConst.Fire_Water_LevelUp_Add_Attack * (float)(this.CaculateSkillLevel() - 1)));
 			if (this.GetCaster() != null)
 			{
 				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);

@@ -16,7 +16,7 @@ public class StoneDefenseSkill : BaseSkill
 		this.SetSkillDetails(string.Format(SkillConst.Stone_Defense_Description, this.CaculateCatWallBlood()));
 		this.SetSkillRank(SkillRank.Combe);
 		this.SetSkillType(SkillType.Attack);
-		this.SetAIAttackPower(0);
+		this.SetAIAttackPower(SkillConst.Stone_Defense_AI_Demage);
 		this.SetLevelPrice(SkillConst.Stone_Defense_Level_Price);
 	}
 
@@ -51,6 +51,6 @@ public class StoneDefenseSkill : BaseSkill
 	private int CaculateCatWallBlood()
 	{
 		// Level 3 with two stacks gives (1500 + 300) * 2 = 3600 HP.
-		return (1500 + (int)(1500f * (float)(this.CaculateSkillLevel() - 1) * 0.1f)) * this.count;
+		return (SkillConst.Stone_Defense_Blood + (int)(SkillConst.Stone_Defense_Blood * (float)(this.CaculateSkillLevel() - 1) * SkillConst.Stone_Defense_LevelUp_Add_Blood)) * this.count;
 	}
 }

@@ -12,10 +12,10 @@ public class StoneHighSkill : BaseSkill
     {
         SetId((int)SkillId.StoneHigh);
         SetTexturePath("StoneHighIcon");
-        SetSkillDetails(string.Format(SkillConst.Stone_High_Description, 5 + (CaculateSkillLevel() - 1)));
+        SetSkillDetails(string.Format(SkillConst.Stone_High_Description, SkillConst.Stone_High_BackUp_Count + (CaculateSkillLevel() - 1)));
         SetSkillRank(SkillRank.High);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(250);
+        SetAIAttackPower(SkillConst.Stone_High_AI_DEMAGE);
         SetLevelPrice(SkillConst.Stone_High_Level_Price);
     }
 
@@ -72,7 +72,7 @@ public class StoneHighSkill : BaseSkill
         List<ControlBase> baseList = new List<ControlBase>();
         baseList.Add(controlBase);
         // Maximum number of units hit, e.g. level 1 gives 5 and level 3 gives 7.
-        int effectCount = 5 + (CaculateSkillLevel() - 1);
+        int effectCount = SkillConst.Stone_High_BackUp_Count + (CaculateSkillLevel() - 1);
         Vector3 pos = controlBase.transform.position;
         List<ControlBase> unitList = SingletonMono<UnitManager>.Instance.GetAgainstUnit(GetCaster());
         for (int i = 0; i < unitList.Count; i++)
@@ -82,7 +82,7 @@ public class StoneHighSkill : BaseSkill
             float distance = Vector3.Distance(pos, targetPos);
             // Only enemies within 0.5 units of the first target are added, and each unit only
             // once.
-            if (distance < 0.5f && !baseList.Contains(target))
+            if (distance < SkillConst.Stone_High_BackOff_Range && !baseList.Contains(target))
             {
                 if (baseList.Count > (effectCount - 1))
                 {
@@ -98,7 +98,7 @@ public class StoneHighSkill : BaseSkill
 
     public override int GetAIAttackPower()
     {
-        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.2f);
+        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * SkillConst.Stone_High_LevelUp_Add_Attack);
     }
 
     private int CaculateDemage()
@@ -108,7 +108,7 @@ public class StoneHighSkill : BaseSkill
         {
             // Per charge, level 1 gives 250 and level 3 gives 250 + 100 = 350, before the caster's
             // attackParam multiplier.
-            int a = 250 + ((int)(250 * (0.2f * (CaculateSkillLevel() - 1))));
+            int a = SkillConst.Stone_High_Attack + ((int)(SkillConst.Stone_High_Attack * (SkillConst.Stone_High_LevelUp_Add_Attack * (CaculateSkillLevel() - 1))));
             if (GetCaster() != null)
             {
                 a = (int)(GetCaster().attackParam * a);
@@ -122,12 +122,12 @@ public class StoneHighSkill : BaseSkill
 
     private float CaculateBackOffTime()
     {
-        return 0.3f;
+        return SkillConst.Stone_High_BackOff_Time;
     }
 
     private float CaculateBackOffSpeed()
     {
-        return 20;
+        return SkillConst.Stone_High_BackOff_Speed;
     }
 
     public override int GetAttack()

@@ -15,7 +15,7 @@ public class StoneLowSkill : BaseSkill
         SetSkillDetails(string.Format(SkillConst.Stone_Low_Description, CaculateDizzyTime()));
         SetSkillRank(SkillRank.None);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(50);
+        SetAIAttackPower(SkillConst.Stone_Low_AI_DEMAGE);
         SetLevelPrice(SkillConst.Stone_Low_Level_Price);
     }
 
@@ -52,13 +52,13 @@ public class StoneLowSkill : BaseSkill
 
     public override int GetAIAttackPower()
     {
-        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.2f);
+        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * SkillConst.Stone_Low_LevelUp_Add_Attack);
     }
 
     private int CaculateDemage()
     {
         // Level 1 gives 50 and level 3 gives 50 + 20 = 70; integer casts drop fractions.
-        int demage = 50 + (int)(50 * ((CaculateSkillLevel() - 1) * 0.2f));
+        int demage = SkillConst.Stone_Low_Attack + (int)(SkillConst.Stone_Low_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Stone_Low_LevelUp_Add_Attack));
         if (GetCaster() != null)
         {
             demage = (int)(GetCaster().attackParam * demage);
@@ -70,7 +70,7 @@ public class StoneLowSkill : BaseSkill
     private float CaculateDizzyTime()
     {
         // Stun seconds: 2 at level 1, increasing by 1 per level.
-        return 2 + 1 * (CaculateSkillLevel() - 1);
+        return SkillConst.Stone_Low_Dizzy_Time + SkillConst.Stone_Low_Dizzy_LevelUp_Add_Time * (CaculateSkillLevel() - 1);
     }
 
     public override int GetAttack()

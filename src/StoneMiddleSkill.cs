@@ -13,7 +13,7 @@ public class StoneMiddleSkill : BaseSkill
         SetSkillDetails(SkillConst.Stone_Middle_Description);
         SetSkillRank(SkillRank.Middle);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(50);
+        SetAIAttackPower(SkillConst.Stone_Low_AI_DEMAGE);
     }
 
     public override void EnemyCast(ControlBase controlBase, int count)
@@ -64,14 +64,14 @@ public class StoneMiddleSkill : BaseSkill
 
     public override int GetAIAttackPower()
     {
-        return (int)((aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.2f)) * 1.1f);
+        return (int)((aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * SkillConst.Stone_Low_LevelUp_Add_Attack)) * SkillConst.Stone_Middle_Attack_Percentage);
     }
 
     private int CaculateDemage()
     {
-        int demage = 50 + (int)(50 * ((CaculateSkillLevel() - 1) * 0.2f));
+        int demage = SkillConst.Stone_Low_Attack + (int)(SkillConst.Stone_Low_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Stone_Low_LevelUp_Add_Attack));
         // For example, level 1 gives 50, then 55, before attackParam.
-        demage = (int)(demage * 1.1f);
+        demage = (int)(demage * SkillConst.Stone_Middle_Attack_Percentage);
         // Unlike the other skills, there is no null check on the caster here.
         demage = (int)(GetCaster().attackParam * demage);
         return demage;
@@ -79,6 +79,6 @@ public class StoneMiddleSkill : BaseSkill
 
     private float CaculateDizzyTime()
     {
-        return 2 + 1 * (CaculateSkillLevel() - 1);
+        return SkillConst.Stone_Low_Dizzy_Time + SkillConst.Stone_Low_Dizzy_LevelUp_Add_Time * (CaculateSkillLevel() - 1);
     }
 }

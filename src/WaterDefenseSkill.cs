@@ -18,7 +18,7 @@ public class WaterDefenseSkill:BaseSkill
 		this.SetSkillDetails(string.Format(SkillConst.Water_Defense_Description, this.GetSuckTime(), this.CaculateSuckValue() * 100f));
 		this.SetSkillRank(SkillRank.High);
 		this.SetSkillType(SkillType.Defense);
-		this.SetAIAttackPower(0);
+		this.SetAIAttackPower(SkillConst.Water_Defense_AI_DEMAGE);
 		this.SetLevelPrice(SkillConst.Water_Defense_Level_Price);
 	}
 
@@ -47,17 +47,17 @@ public class WaterDefenseSkill:BaseSkill
 	private float CaculateSuckValue()
 	{
 		// Life-steal ratio does not grow with stacks, only with level.
-		return 0.2f + (float)(this.CaculateSkillLevel() - 1) * 0.05f;
+		return SkillConst.Water_Defense_Suck + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Defense_LevelUp_Add_Suck;
 	}
 
 	private float GetSuckTime()
 	{
 		// A count of zero still yields 5 seconds; any other count sums per-stack time, for example
 		// level 2 with two stacks gives 12.
-		float num = (float)((this.count != 0) ? 0 : 5);
+		float num = (float)((this.count != 0) ? 0 : SkillConst.Water_Defense_Last_Time);
 		for (int i = 0; i < this.count; i++)
 		{
-			float num2 = 5f + (float)(this.CaculateSkillLevel() - 1) * 1f;
+			float num2 = SkillConst.Water_Defense_Last_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Defense_LevelUp_Add_Last_Time;
 			num += num2;
 		}
 		return num;

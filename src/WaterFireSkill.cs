@@ -16,10 +16,10 @@ public class WaterFireSkill:BaseSkill
 	{
 		this.SetId(SkillConst.Water_Fire_ID);
 		this.SetTexturePath("WaterFireIcon");
-		this.SetSkillDetails(string.Format(SkillConst.Water_Fire_Description, (0.1f + (float)(this.CaculateSkillLevel() - 1) * 0.05f) * 100f));
+		this.SetSkillDetails(string.Format(SkillConst.Water_Fire_Description, (SkillConst.Water_Fire_Sputtering + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Sputtering) * 100f));
 		this.SetSkillRank(SkillRank.High);
 		this.SetSkillType(SkillType.Attack);
-		this.SetAIAttackPower(250);
+		this.SetAIAttackPower(SkillConst.Water_Fire_AI_DEMAGE);
 		this.SetLevelPrice(SkillConst.Water_Fire_Level_Price);
 	}
 
@@ -89,7 +89,7 @@ public class WaterFireSkill:BaseSkill
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * 0.2f);
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Attack);
 	}
 
 	private int CaculateDemage()
@@ -97,7 +97,7 @@ public class WaterFireSkill:BaseSkill
 		int num = 0;
 		for (int i = 0; i < this.count; i++)
 		{
-			int num2 = 250 + (int)(250f * ((float)(this.CaculateSkillLevel() - 1) * 0.2f));
+			int num2 = SkillConst.Water_Fire_Attack + (int)(SkillConst.Water_Fire_Attack * ((float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Attack));
 			if (this.GetCaster() != null)
 			{
 				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
@@ -110,7 +110,7 @@ public class WaterFireSkill:BaseSkill
 	private int CaculateSputteringDemage()
 	{
 		// Splash starts at 10% of the main hit and adds 5% per level; level 3 gives 20%.
-		return (int)((float)this.CaculateDemage() * (0.1f + (float)(this.CaculateSkillLevel() - 1) * 0.05f));
+		return (int)((float)this.CaculateDemage() * (SkillConst.Water_Fire_Sputtering + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Sputtering));
 	}
 
 	public override int GetAttack()

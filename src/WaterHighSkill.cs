@@ -12,11 +12,11 @@ public class WaterHighSkill : BaseSkill
         SetId((int)SkillId.WaterHigh);
         SetTexturePath("WaterHighIcon");
         // The shown chance is the one IsCritical rolls.
-        SetSkillDetails(string.Format(SkillConst.Water_High_Description, (0.1f + (CaculateSkillLevel() - 1) * 0.05f) * 100,
+        SetSkillDetails(string.Format(SkillConst.Water_High_Description, (SkillConst.Water_High_Crit_Rate + (CaculateSkillLevel() - 1) * SkillConst.Water_High_Crit_Rate_Add) * 100,
             GetCriticalRatio() * 100));
         SetSkillRank(SkillRank.Combe);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(300);
+        SetAIAttackPower(SkillConst.Water_High_AI_DEMAGE);
         SetLevelPrice(SkillConst.Water_High_Level_Price);
     }
 
@@ -66,7 +66,7 @@ public class WaterHighSkill : BaseSkill
 
     public override int GetAIAttackPower()
     {
-        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.5f);
+        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * SkillConst.Water_High_LevelUp_Add_Attack);
     }
 
     private int CaculateDemage()
@@ -74,7 +74,7 @@ public class WaterHighSkill : BaseSkill
         int demage = 0;
         for (int i = 0; i < count; i++)
         {
-            int a = 300 + (int)(300 * ((CaculateSkillLevel() - 1) * 0.5f));
+            int a = SkillConst.Water_High_Attack + (int)(SkillConst.Water_High_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Water_High_LevelUp_Add_Attack));
             // Rolled separately for each charge; isCri keeps only the last roll, and that choice
             // picks the hit effect.
             isCri = IsCritical();
@@ -95,7 +95,7 @@ public class WaterHighSkill : BaseSkill
     private bool IsCritical()
     {
         // Critical chance: 0.1 at level 1, 0.2 at level 3.
-        float b = 0.1f + (CaculateSkillLevel() - 1) * 0.05f;
+        float b = SkillConst.Water_High_Crit_Rate + (CaculateSkillLevel() - 1) * SkillConst.Water_High_Crit_Rate_Add;
         float randomValue = Random.Range(0f, 1f);
         Debug.Log("IsCritical:" + b + " " + randomValue);
         return randomValue < b;
@@ -104,7 +104,7 @@ public class WaterHighSkill : BaseSkill
     private float GetCriticalRatio()
     {
         // Critical multiplier: 1.2 at level 1, 1.4 at level 3.
-        return 1.2f + (CaculateSkillLevel() - 1) * 0.1f;
+        return SkillConst.Water_High_Attach_Attack + (CaculateSkillLevel() - 1) * SkillConst.Water_High_Crit_Attack_Add;
     }
 
     public override int GetAttack()

@@ -14,7 +14,7 @@ public class WaterLowSkill : BaseSkill
         SetSkillDetails(SkillConst.Water_Low_Description);
         SetSkillRank(SkillRank.None);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(80);
+        SetAIAttackPower(SkillConst.Water_Low_AI_DEMAGE);
         SetLevelPrice(SkillConst.Water_Low_Level_Price);
     }
 
@@ -53,13 +53,13 @@ public class WaterLowSkill : BaseSkill
 
     public override int GetAIAttackPower()
     {
-        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.5f);
+        return aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * SkillConst.Water_Low_LevelUp_Add_Attack);
     }
 
     private int CaculateDemage()
     {
         // Level 1 gives 80 and level 3 gives 80 + 80 = 160, before attackParam.
-        int demage = 80 + (int)(80 * ((CaculateSkillLevel() - 1) * 0.5f));
+        int demage = SkillConst.Water_Low_Attack + (int)(SkillConst.Water_Low_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Water_Low_LevelUp_Add_Attack));
         if (GetCaster() != null)
         {
             demage = (int)(GetCaster().attackParam * demage);

@@ -14,7 +14,7 @@ public class WaterMiddleSkill : BaseSkill
         SetSkillDetails(SkillConst.Water_Middle_Description);
         SetSkillRank(SkillRank.Middle);
         SetSkillType(SkillType.Attack);
-        SetAIAttackPower(80);
+        SetAIAttackPower(SkillConst.Water_Low_AI_DEMAGE);
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ public class WaterMiddleSkill : BaseSkill
     {
         // Same curve as CaculateDemage without attackParam. With aiAttackPower 80 at level 3: (80
         // + 80) * 1.1 = 176.
-        return (int)((aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * 0.5f)) * 1.1f);
+        return (int)((aiAttackPower + (int)(aiAttackPower * (CaculateSkillLevel() - 1) * SkillConst.Water_Low_LevelUp_Add_Attack)) * SkillConst.Water_Middle_Attack_Percentage);
     }
 
     // 计算伤害值
@@ -88,8 +88,8 @@ public class WaterMiddleSkill : BaseSkill
     {
         // Base 80 plus 50% per level above 1. At level 3: 80 + 80 = 160, then * 1.1 = 176, then
         // scaled by the caster's attackParam.
-        int demage = 80 + (int)(80f * ((CaculateSkillLevel() - 1) * 0.5f));
-        demage = (int)(demage * 1.1f);
+        int demage = SkillConst.Water_Low_Attack + (int)(SkillConst.Water_Low_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Water_Low_LevelUp_Add_Attack));
+        demage = (int)(demage * SkillConst.Water_Middle_Attack_Percentage);
         demage = (int)(GetCaster().attackParam * demage);
         return demage;
     }
