@@ -46,7 +46,7 @@ public abstract class ControlBase : MonoBehaviour
     [Header("正常状态速度")]
     public float normalMoveSpeed=1;
     [Header("最大护盾")]
-    public float maxShield = 3000;
+    public float maxShield = SettingsConst.MAX_SHIELD;
 
     protected float controlTimer;
     // 当前身上的buff队列

@@ -347,9 +347,9 @@ public class EnemySpawner : MonoBehaviour
     {
         StageInfo result = new StageInfo
         {
-            Reward = 10 + (level % 5 == 0 ? level /5 * 50 : level / 5 * 10),
+            Reward = BattleConst.REWARD_DIAMOND_BASE + (level % BattleConst.REWARD_DIAMOND_BOSS_LEVEL == 0 ? level /BattleConst.REWARD_DIAMOND_BOSS_LEVEL * BattleConst.REWARD_DIAMOND_BOSS_EXTRA_REWARD : level / BattleConst.REWARD_DIAMOND_BOSS_LEVEL * BattleConst.REWARD_DIAMOND_DEFEAT_EVERY_BOSS),
             Map = (MapType)UnityEngine.Random.Range(0, System.Enum.GetNames(typeof(MapType)).Length),
-            EnemySkillLevel = Mathf.Clamp(1 + level / 5, 1, 10) ,
+            EnemySkillLevel = Mathf.Clamp(BattleConst.ENEMY_SKILL_LEVEL_MIN + level / BattleConst.ENEMY_SKILL_LEVEL_BOSSLEVEL, BattleConst.ENEMY_SKILL_LEVEL_MIN, BattleConst.ENEMY_SKILL_LEVEL_MAX) ,
         };
         result.Waves = new List<WaveInfo>{
             new WaveInfo
@@ -369,7 +369,7 @@ public class EnemySpawner : MonoBehaviour
     {
         // The integer Random.Range excludes its upper bound, so the base count is 10–19. On
         // multiples of 5 from level 5 up, another 10–20 is added.
-        int count = UnityEngine.Random.Range(10, 20) + (level >= 5 && level % 5 == 0 ? UnityEngine.Random.Range(10, 20 +1) : 0);
+        int count = UnityEngine.Random.Range(BattleConst.ENEMY_SURVANT_MIN, BattleConst.ENEMY_SURVANT_MAX) + (level >= BattleConst.ENEMY_SURVANT_BOSS_LEVEL && level % BattleConst.ENEMY_SURVANT_BOSS_LEVEL == 0 ? UnityEngine.Random.Range(BattleConst.ENEMY_SURVANT_BOSS_LEVEL_MIN, BattleConst.ENEMY_SURVANT_BOSS_LEVEL_MAX +1) : 0);
         EnemyType enemyType = caculateEnemyType(level);
         UnityEngine.Debug.Log($"生成随从个数:{count} 随从类型:{enemyType}");
         return new MonsterInfo((int)enemyType, count,2f,0.5f);
@@ -378,18 +378,18 @@ public class EnemySpawner : MonoBehaviour
     EnemyType caculateEnemyType(int level)
     {
         EnemyLevel maxLevel = EnemyLevel.Wolf;
-        if (level < 5)
+        if (level < BattleConst.ENEMY_SURVANT_LEVEL_WOLF)
         {
             maxLevel = EnemyLevel.Wolf;
         }
-        else if (level >= 5 && level < 10)
+        else if (level >= BattleConst.ENEMY_SURVANT_LEVEL_WOLF && level < BattleConst.ENEMY_SURVANT_LEVEL_TIGER)
         {
             maxLevel = EnemyLevel.Tiger;
-        }else if (level >= 10 && level < 15)
+        }else if (level >= BattleConst.ENEMY_SURVANT_LEVEL_TIGER && level < BattleConst.ENEMY_SURVANT_LEVEL_GHOST)
         {
             maxLevel = EnemyLevel.Ghost;
         }
-        else if (level >= 15 && level < 20)
+        else if (level >= BattleConst.ENEMY_SURVANT_LEVEL_GHOST && level < BattleConst.ENEMY_SURVANT_LEVEL_DRAGON)
         {
             maxLevel = EnemyLevel.Dragon;
         }

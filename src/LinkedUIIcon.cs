@@ -18,8 +18,8 @@ public class LinkedUIIcon : MonoBehaviour
 
     public void UpdateSlider()
     {
-        // Dividing by 10 maps the remaining time onto a 0-1 slider, for example 4 gives 0.4;
-        // SetLinkSkill has to be called first.
-        linkCountDown.value = skill.GetLinkTimerLeft() / 10f;
+        // Dividing by the link's lifetime maps the remaining time onto a 0-1 slider, for example 4
+        // of 10 gives 0.4; SetLinkSkill has to be called first.
+        linkCountDown.value = skill.GetLinkTimerLeft() / SettingsConst.LINK_ALIVE_TIMER;
     }
 }

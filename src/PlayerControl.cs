@@ -74,7 +74,7 @@ public class PlayerControl : ControlBase
         hp = 5000;
         maxHp = 5000;
         shield = 0;
-        maxShield = 3000;
+        maxShield = SettingsConst.MAX_SHIELD;
         Init();
     }
 
