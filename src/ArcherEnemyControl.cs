@@ -17,7 +17,7 @@ public class ArcherEnemyControl : EnemyControl
     }
     public override void Attack()
     {
-        ((ISkill)new ArrowSkill()).EnemyCast(this, -1);
+        new ArrowSkill().EnemyCast(this, -1);
         ChangeCharacterState(CharacterEnum.Idle);
     }
 

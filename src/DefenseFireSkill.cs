@@ -44,8 +44,7 @@ public class DefenseFireSkill:BaseSkill
 	private float GetAddDemageTime()
 	{
 		// Duration ignores stacks; level 2 gives 6 seconds.
-		float num = SkillConst.Defense_Fire_Last_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Defense_Fire_LevelUp_Add_Last_Time;
-		return num;
+		return SkillConst.Defense_Fire_Last_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Defense_Fire_LevelUp_Add_Last_Time;
 	}
 
 	private float GetDemageValue()
@@ -54,8 +53,7 @@ public class DefenseFireSkill:BaseSkill
 		float num = 0f;
 		for (int i = 0; i < this.count; i++)
 		{
-			float num2 = SkillConst.Defense_Fire_Increase_Demage + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Defense_Fire_LevelUp_Add_Increase_Demage;
-			num += num2;
+			num += SkillConst.Defense_Fire_Increase_Demage + (this.CaculateSkillLevel() - 1) * SkillConst.Defense_Fire_LevelUp_Add_Increase_Demage;
 		}
 		return num;
 	}

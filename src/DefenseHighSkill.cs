@@ -47,8 +47,7 @@ public class DefenseHighSkill:BaseSkill
 		float num = 0f;
 		for (int i = 0; i < this.count; i++)
 		{
-			float num2 = SkillConst.Defense_High_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Defense_High_LevelUp_Time;
-			num += num2;
+			num += SkillConst.Defense_High_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Defense_High_LevelUp_Time;
 		}
 		Debug.Log("Invincible time:" + num);
 		return num;

@@ -41,8 +41,7 @@ public class DefenseLowSkill:BaseSkill
 
 	private float CaculateCure()
 	{
-		// The level term is computed before the float cast, yet it still keeps its fraction, so
-		// level 3 gives 0.2.
-		return SkillConst.Defense_Low_Cure_Percentage + (float)((this.CaculateSkillLevel() - 1) * SkillConst.Defense_Low_LevelUp_Add_Cure_percentage);
+		// Level 3 gives 0.2.
+		return SkillConst.Defense_Low_Cure_Percentage + (this.CaculateSkillLevel() - 1) * SkillConst.Defense_Low_LevelUp_Add_Cure_percentage;
 	}
 }

@@ -43,6 +43,6 @@ public class DefenseMiddleSkill : BaseSkill
     private float CaculateCure()
     {
         // Level 1 gives 0.1 × 1.1 = 0.11; level 3 gives (0.1 + 0.1) × 1.1 = 0.22.
-        return (SkillConst.Defense_Low_Cure_Percentage + (float)((CaculateSkillLevel() - 1) * SkillConst.Defense_Low_LevelUp_Add_Cure_percentage)) * SkillConst.Defense_Middle_Cure_Percentage;
+        return (SkillConst.Defense_Low_Cure_Percentage + (CaculateSkillLevel() - 1) * SkillConst.Defense_Low_LevelUp_Add_Cure_percentage) * SkillConst.Defense_Middle_Cure_Percentage;
     }
 }

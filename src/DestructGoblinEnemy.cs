@@ -24,7 +24,7 @@ public class DestructGoblinEnemy : EnemyControl
 
     public override void Attack()
     {
-        ((ISkill)new MeleeSkill()).EnemyCast(this, -1);
+        new MeleeSkill().EnemyCast(this, -1);
         // Death follows the single melee cast right away, so each goblin strikes only once.
         ChangeCharacterState(CharacterEnum.Death);
     }

@@ -60,7 +60,7 @@ public class FinalSkill:BaseSkill
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * ((float)(this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Attack));
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * ((this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Attack));
 	}
 
 	private int CaculateDemage()
@@ -69,8 +69,8 @@ public class FinalSkill:BaseSkill
 		int num = 0;
 		for (int i = 0; i < this.count; i++)
 		{
-			int num2 = SkillConst.Final_Skill_Attack + (int)(SkillConst.Final_Skill_Attack * ((float)(this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Attack));
-			num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+			int num2 = SkillConst.Final_Skill_Attack + (int)(SkillConst.Final_Skill_Attack * ((this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Attack));
+			num2 = (int)(this.GetCaster().attackParam * num2);
 			num += num2;
 		}
 		return num;
@@ -79,7 +79,7 @@ public class FinalSkill:BaseSkill
 	private int CaculateLastDemage()
 	{
 		// Burn per tick is a fifth of the total hit, so it also grows with stacks.
-		return (int)((float)this.CaculateDemage() * SkillConst.Final_Skill_Last_Attack);
+		return (int)(this.CaculateDemage() * SkillConst.Final_Skill_Last_Attack);
 	}
 
 	private float CaculateLastTime()
@@ -88,8 +88,7 @@ public class FinalSkill:BaseSkill
 		// Stacks add time: level 1 with two stacks gives 6 seconds.
 		for (int i = 0; i < this.count; i++)
 		{
-			float num2 = SkillConst.Final_Skill_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Time;
-			num += num2;
+			num += SkillConst.Final_Skill_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Time;
 		}
 		return num;
 	}

@@ -45,7 +45,7 @@ public class FireDefenseSkill:BaseSkill
 	public float CaculateCastTime()
 	{
 		// Duration is per-stack time times the count, so level 2 with two stacks gives 12 seconds.
-		return (SkillConst.Fire_Defense_Last_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Fire_Defense_LevelUp_Add_Last_Time) * (float)this.count;
+		return (SkillConst.Fire_Defense_Last_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Fire_Defense_LevelUp_Add_Last_Time) * this.count;
 	}
 
 	public float CaculatePercentage()
@@ -55,7 +55,7 @@ public class FireDefenseSkill:BaseSkill
 		float num = 0f;
 		for (int i = 0; i < this.count; i++)
 		{
-			num += SkillConst.Fire_Defense_Reflex + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Fire_Defense_LevelUp_Add_Reflex;
+			num += SkillConst.Fire_Defense_Reflex + (this.CaculateSkillLevel() - 1) * SkillConst.Fire_Defense_LevelUp_Add_Reflex;
 		}
 		return num;
 	}

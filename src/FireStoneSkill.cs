@@ -15,7 +15,7 @@ public class FireStoneSkill:BaseSkill
 	{
 		this.SetId(SkillConst.Fire_Stone_ID);
 		this.SetTexturePath("FireStoneIcon");
-		this.SetSkillDetails(string.Format(SkillConst.Fire_Stone_Description, (SkillConst.Fire_Stone_LevelUp_Add_Last_Attack * (float)(this.CaculateSkillLevel() - 1) + SkillConst.Fire_Stone_Last_Attack) * 100f, this.CaculateLastTime()));
+		this.SetSkillDetails(string.Format(SkillConst.Fire_Stone_Description, (SkillConst.Fire_Stone_LevelUp_Add_Last_Attack * (this.CaculateSkillLevel() - 1) + SkillConst.Fire_Stone_Last_Attack) * 100f, this.CaculateLastTime()));
 		this.SetAttack(SkillConst.Fire_Stone_Attack);
 		this.SetSkillRank(SkillRank.Combe);
 		this.SetSkillType(SkillType.Attack);
@@ -65,7 +65,7 @@ public class FireStoneSkill:BaseSkill
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * SkillConst.Fire_Stone_LevelUp_Add_Attack);
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (this.CaculateSkillLevel() - 1) * SkillConst.Fire_Stone_LevelUp_Add_Attack);
 	}
 
 	private int CaculateDemage()
@@ -75,10 +75,10 @@ public class FireStoneSkill:BaseSkill
 		{
 			// Level 3 gives 150 + 45 = 195 per stack, which is then scaled by attackParam when a
 			// caster exists.
-			int num2 = SkillConst.Fire_Stone_Attack + (int)(SkillConst.Fire_Stone_Attack * (SkillConst.Fire_Stone_LevelUp_Add_Attack * (float)(this.CaculateSkillLevel() - 1)));
+			int num2 = SkillConst.Fire_Stone_Attack + (int)(SkillConst.Fire_Stone_Attack * (SkillConst.Fire_Stone_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
 			if (this.GetCaster() != null)
 			{
-				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+				num2 = (int)(this.GetCaster().attackParam * num2);
 			}
 			num += num2;
 		}
@@ -88,7 +88,7 @@ public class FireStoneSkill:BaseSkill
 	private int CaculateContinueDemage()
 	{
 		// The burn ratio starts at 20% and adds 5% per level, so level 3 burns for 30% of the hit.
-		return (int)((float)this.CaculateDemage() * (SkillConst.Fire_Stone_LevelUp_Add_Last_Attack * (float)(this.CaculateSkillLevel() - 1) + SkillConst.Fire_Stone_Last_Attack));
+		return (int)(this.CaculateDemage() * (SkillConst.Fire_Stone_LevelUp_Add_Last_Attack * (this.CaculateSkillLevel() - 1) + SkillConst.Fire_Stone_Last_Attack));
 	}
 
 	private float CaculateLastTime()

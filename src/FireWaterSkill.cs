@@ -12,7 +12,7 @@ public class FireWaterSkill:BaseSkill
 		this.SetTexturePath("FireWaterIcon");
 		// The description string is formatted with no arguments, so it shows no numbers from the
 		// level.
-		this.SetSkillDetails(string.Format(SkillConst.Fire_Water_Description, new object[0]));
+		this.SetSkillDetails(string.Format(SkillConst.Fire_Water_Description));
 		this.SetSkillRank(SkillRank.Combe);
 		this.SetSkillType(SkillType.Attack);
 		this.SetAIAttackPower(SkillConst.Fire_Water_AI_DEMAGE);
@@ -33,7 +33,7 @@ public class FireWaterSkill:BaseSkill
 		fireWaterSkill.SetCaster(controlBase);
 		fireWaterSkill.SetSkillLevel(this.GetSkillLevel());
 		fireWaterSkill.Create();
-		UnityEngine.GameObject go = ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/FireWater", Vector3.up * 1.8f, Quaternion.identity);
+		ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/FireWater", Vector3.up * 1.8f, Quaternion.identity);
 	}
 
 	public override void ProcessEffect()
@@ -46,7 +46,7 @@ public class FireWaterSkill:BaseSkill
 		{
 			ControlBase controlBase = agaogaUnit[i];
 			EffectUtils.TakeEffect(controlBase, "SkillEffect/HitEffect/FireLow", ControlSkeletonEnum.Body);
-			DemageUtil.TakeDemage(controlBase, this.GetCaster(), (int)((float)this.CaculateDemage() * num), this.GetId(), false, 0);
+			DemageUtil.TakeDemage(controlBase, this.GetCaster(), (int)(this.CaculateDemage() * num), this.GetId(), false, 0);
 			// The clamp keeps the multiplier at 0.2 or above however many targets there are.
 			num = Mathf.Clamp(num - 0.2f, 0.2f, 1f);
 		}
@@ -55,7 +55,7 @@ public class FireWaterSkill:BaseSkill
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * SkillConst.Fire_Water_LevelUp_Add_Attack);
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (this.CaculateSkillLevel() - 1) * SkillConst.Fire_Water_LevelUp_Add_Attack);
 	}
 
 	private int CaculateDemage()
@@ -64,10 +64,10 @@ public class FireWaterSkill:BaseSkill
 		for (int i = 0; i < this.count; i++)
 		{
 			// Level 2 gives 250 + 62 = 312 per stack before attackParam.
-			int num2 = SkillConst.Fire_Water_Attack + (int)(SkillConst.Fire_Water_Attack * (SkillConst.Fire_Water_LevelUp_Add_Attack * (float)(this.CaculateSkillLevel() - 1)));
+			int num2 = SkillConst.Fire_Water_Attack + (int)(SkillConst.Fire_Water_Attack * (SkillConst.Fire_Water_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
 			if (this.GetCaster() != null)
 			{
-				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+				num2 = (int)(this.GetCaster().attackParam * num2);
 			}
 			num += num2;
 		}

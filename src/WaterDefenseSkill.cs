@@ -47,18 +47,17 @@ public class WaterDefenseSkill:BaseSkill
 	private float CaculateSuckValue()
 	{
 		// Life-steal ratio does not grow with stacks, only with level.
-		return SkillConst.Water_Defense_Suck + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Defense_LevelUp_Add_Suck;
+		return SkillConst.Water_Defense_Suck + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Defense_LevelUp_Add_Suck;
 	}
 
 	private float GetSuckTime()
 	{
 		// A count of zero still yields 5 seconds; any other count sums per-stack time, for example
 		// level 2 with two stacks gives 12.
-		float num = (float)((this.count != 0) ? 0 : SkillConst.Water_Defense_Last_Time);
+		float num = (this.count != 0) ? 0 : SkillConst.Water_Defense_Last_Time;
 		for (int i = 0; i < this.count; i++)
 		{
-			float num2 = SkillConst.Water_Defense_Last_Time + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Defense_LevelUp_Add_Last_Time;
-			num += num2;
+			num += SkillConst.Water_Defense_Last_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Defense_LevelUp_Add_Last_Time;
 		}
 		return num;
 	}

@@ -16,7 +16,7 @@ public class WaterFireSkill:BaseSkill
 	{
 		this.SetId(SkillConst.Water_Fire_ID);
 		this.SetTexturePath("WaterFireIcon");
-		this.SetSkillDetails(string.Format(SkillConst.Water_Fire_Description, (SkillConst.Water_Fire_Sputtering + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Sputtering) * 100f));
+		this.SetSkillDetails(string.Format(SkillConst.Water_Fire_Description, (SkillConst.Water_Fire_Sputtering + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Sputtering) * 100f));
 		this.SetSkillRank(SkillRank.High);
 		this.SetSkillType(SkillType.Attack);
 		this.SetAIAttackPower(SkillConst.Water_Fire_AI_DEMAGE);
@@ -79,7 +79,7 @@ public class WaterFireSkill:BaseSkill
 			ControlBase controlBase2 = agaogaUnit[i];
 			// Every opposing unit except the one struck directly gets splash, so the main target
 			// is not hit twice.
-			if (!(controlBase2 == controlBase))
+			if (controlBase2 != controlBase)
 			{
 				list.Add(controlBase2);
 			}
@@ -89,7 +89,7 @@ public class WaterFireSkill:BaseSkill
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Attack);
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Attack);
 	}
 
 	private int CaculateDemage()
@@ -97,10 +97,10 @@ public class WaterFireSkill:BaseSkill
 		int num = 0;
 		for (int i = 0; i < this.count; i++)
 		{
-			int num2 = SkillConst.Water_Fire_Attack + (int)(SkillConst.Water_Fire_Attack * ((float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Attack));
+			int num2 = SkillConst.Water_Fire_Attack + (int)(SkillConst.Water_Fire_Attack * ((this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Attack));
 			if (this.GetCaster() != null)
 			{
-				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+				num2 = (int)(this.GetCaster().attackParam * num2);
 			}
 			num += num2;
 		}
@@ -110,7 +110,7 @@ public class WaterFireSkill:BaseSkill
 	private int CaculateSputteringDemage()
 	{
 		// Splash starts at 10% of the main hit and adds 5% per level; level 3 gives 20%.
-		return (int)((float)this.CaculateDemage() * (SkillConst.Water_Fire_Sputtering + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Sputtering));
+		return (int)(this.CaculateDemage() * (SkillConst.Water_Fire_Sputtering + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Sputtering));
 	}
 
 	public override int GetAttack()

@@ -15,7 +15,7 @@ public class WaterStoneSkill:BaseSkill
 	{
 		this.SetId(SkillConst.Water_Stone_ID);
 		this.SetTexturePath("WaterStoneIcon");
-		this.SetSkillDetails(string.Format(SkillConst.Water_Stone_Description, this.CaculateDecreaseSpeedTime(), (SkillConst.Water_Stone_Decrease_Speed + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Stone_LevelUp_Add_Decrease_Speed) * 100f));
+		this.SetSkillDetails(string.Format(SkillConst.Water_Stone_Description, this.CaculateDecreaseSpeedTime(), (SkillConst.Water_Stone_Decrease_Speed + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Stone_LevelUp_Add_Decrease_Speed) * 100f));
 		this.SetSkillRank(SkillRank.High);
 		this.SetSkillType(SkillType.Attack);
 		this.SetAIAttackPower(SkillConst.Water_Stone_AI_DEMAGE);
@@ -62,7 +62,7 @@ public class WaterStoneSkill:BaseSkill
 
 	public override int GetAIAttackPower()
 	{
-		return this.aiAttackPower + (int)((float)this.aiAttackPower * (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Stone_LevelUp_Add_Attack);
+		return this.aiAttackPower + (int)((float)this.aiAttackPower * (this.CaculateSkillLevel() - 1) * SkillConst.Water_Stone_LevelUp_Add_Attack);
 	}
 
 	private int CaculateDemage()
@@ -70,10 +70,10 @@ public class WaterStoneSkill:BaseSkill
 		int num = 0;
 		for (int i = 0; i < this.count; i++)
 		{
-			int num2 = SkillConst.Water_Stone_Attack + (int)(SkillConst.Water_Stone_Attack * (SkillConst.Water_Stone_LevelUp_Add_Attack * (float)(this.CaculateSkillLevel() - 1)));
+			int num2 = SkillConst.Water_Stone_Attack + (int)(SkillConst.Water_Stone_Attack * (SkillConst.Water_Stone_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
 			if (this.GetCaster() != null)
 			{
-				num2 = (int)((float)this.GetCaster().attackParam * (float)num2);
+				num2 = (int)(this.GetCaster().attackParam * num2);
 			}
 			num += num2;
 		}
@@ -82,15 +82,14 @@ public class WaterStoneSkill:BaseSkill
 
 	private float CaculateDecreaseSpeedValue()
 	{
-		float num = SkillConst.Water_Stone_Decrease_Speed + (float)(this.CaculateSkillLevel() - 1) * SkillConst.Water_Stone_LevelUp_Add_Decrease_Speed;
+		float num = SkillConst.Water_Stone_Decrease_Speed + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Stone_LevelUp_Add_Decrease_Speed;
 		// Stacks multiply: level 1 with two stacks gives 0.8 * 0.8 = 0.64 of normal speed.
-		num = Mathf.Pow(1f - num, (float)this.count);
-		return num;
+		return Mathf.Pow(1f - num, this.count);
 	}
 
 	private float CaculateDecreaseSpeedTime()
 	{
-		return SkillConst.Water_Stone_Last_Time + SkillConst.Water_Stone_LevelUp_Add_Last_Time * (float)(this.CaculateSkillLevel() - 1);
+		return SkillConst.Water_Stone_Last_Time + SkillConst.Water_Stone_LevelUp_Add_Last_Time * (this.CaculateSkillLevel() - 1);
 	}
 
 	public override int GetAttack()
