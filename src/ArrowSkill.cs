@@ -17,10 +17,10 @@ public class ArrowSkill : BaseSkill
         // Each cast builds a fresh ArrowSkill, so every arrow keeps its own caster and state.
         ISkill skill = new ArrowSkill();
         skill.SetCaster(controlBase);
-        var p = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
+        var skillMono = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
         // Spawn point is 0.1 units right and 0.1 units up from the caster.
-        var b = skill.GetCaster().transform.position + skill.GetCaster().transform.right * 0.1f + skill.GetCaster().transform.up * 0.1f;
-        skill.SetSkillMono(Object.Instantiate(p, b, controlBase.transform.rotation));
+        var spawnPos = skill.GetCaster().transform.position + skill.GetCaster().transform.right * 0.1f + skill.GetCaster().transform.up * 0.1f;
+        skill.SetSkillMono(Object.Instantiate(skillMono, spawnPos, controlBase.transform.rotation));
         skill.GetSkillMono().SetSkill(skill);
         skill.Create();
         // transform.right is unit length, so the arrow flies at 1 unit per second along the

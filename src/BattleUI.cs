@@ -22,7 +22,7 @@ public class BattleUI : MonoBehaviour
     public Text StageClearDiamondCount;
     public Text StageClearRewardText;
     public Text StageClearAdRewardText;
-    private long currentStateReward;
+    private long currentStageReward;
     public Slider PlayerHpSlider;
     public Text PlayerHpText;
     public GameObject GamePauseWindow;
@@ -219,15 +219,15 @@ public class BattleUI : MonoBehaviour
     private void OnStageOver()
     {
 
-        long reward = UserManager.Instance.GetUserDiamond();
-        currentStateReward = RewardManager.Instance.GetReward(EnemySpawner.instance.currentLevel);
-        UserManager.Instance.SetUserDiamond(reward + currentStateReward);
+        long userDiamond = UserManager.Instance.GetUserDiamond();
+        currentStageReward = RewardManager.Instance.GetReward(EnemySpawner.instance.currentLevel);
+        UserManager.Instance.SetUserDiamond(userDiamond + currentStageReward);
 
-        DiamondCount.text = string.Format("x{0}", currentStateReward);
-        RewardText.text = string.Format("领取{0}水晶", currentStateReward);
+        DiamondCount.text = string.Format("x{0}", currentStageReward);
+        RewardText.text = string.Format("领取{0}水晶", currentStageReward);
         // The ad button shows three times the base reward, which is the base already banked plus
         // the doubled amount from SetAdNextStage. With 50 as the base, it shows 150.
-        AdRewardText.text = string.Format("领取{0}水晶", currentStateReward * 3);
+        AdRewardText.text = string.Format("领取{0}水晶", currentStageReward * 3);
 
         //通关成功，设置新的关卡
         if (EnemySpawner.instance.gameType == GameMode.Stage && EnemySpawner.instance.currentLevel >= UserManager.Instance.GetCheckpoint())
@@ -246,13 +246,13 @@ public class BattleUI : MonoBehaviour
     {
         Debug.LogError("已通关");
         long userDiamond = UserManager.Instance.GetUserDiamond();
-        currentStateReward = RewardManager.Instance.GetReward(EnemySpawner.instance.currentLevel);
+        currentStageReward = RewardManager.Instance.GetReward(EnemySpawner.instance.currentLevel);
 
-        UserManager.Instance.SetUserDiamond(userDiamond + currentStateReward);
+        UserManager.Instance.SetUserDiamond(userDiamond + currentStageReward);
 
-        StageClearDiamondCount.text = string.Format("x{0}", currentStateReward);
-        StageClearRewardText.text = string.Format("领取{0}水晶", currentStateReward);
-        StageClearAdRewardText.text = string.Format("领取{0}水晶", currentStateReward * 3);
+        StageClearDiamondCount.text = string.Format("x{0}", currentStageReward);
+        StageClearRewardText.text = string.Format("领取{0}水晶", currentStageReward);
+        StageClearAdRewardText.text = string.Format("领取{0}水晶", currentStageReward * 3);
 
         stageClearUI.gameObject.SetActive(true);
         stageClearUI.GetComponent<CanvasGroup>().alpha = 0;
@@ -328,12 +328,12 @@ public class BattleUI : MonoBehaviour
         nextStageUI.gameObject.SetActive(false);
 
         long userDiamond = UserManager.Instance.GetUserDiamond();
-        // currentStateReward becomes twice the base, so the total is 3x together with the base
+        // currentStageReward becomes twice the base, so the total is 3x together with the base
         // banked in OnStageOver.
-        currentStateReward *= 2;
-        Debug.Log("通关奖励" + currentStateReward);
-        ToastManager.Instance.ShowToast($"成功观看广告!额外获得{currentStateReward.ToString()}水晶奖励", 2f);
-        UserManager.Instance.SetUserDiamond(userDiamond + currentStateReward);
+        currentStageReward *= 2;
+        Debug.Log("通关奖励" + currentStageReward);
+        ToastManager.Instance.ShowToast($"成功观看广告!额外获得{currentStageReward.ToString()}水晶奖励", 2f);
+        UserManager.Instance.SetUserDiamond(userDiamond + currentStageReward);
         nextStageUI.GetComponent<CanvasGroup>().interactable = true;
     }
 
@@ -360,9 +360,9 @@ public class BattleUI : MonoBehaviour
         long userDiamond = UserManager.Instance.GetUserDiamond();
         // Like SetAdNextStage, this adds twice the base on top of the base already granted in
         // OnStageClear.
-        currentStateReward *= 2;
-        Debug.Log("通关奖励" + currentStateReward);
-        UserManager.Instance.SetUserDiamond(userDiamond + currentStateReward);
+        currentStageReward *= 2;
+        Debug.Log("通关奖励" + currentStageReward);
+        UserManager.Instance.SetUserDiamond(userDiamond + currentStageReward);
         SingletonMono<GameControl>.Instance.EndGame();
         stageClearUI.GetComponent<CanvasGroup>().interactable = true;
     }

@@ -174,7 +174,7 @@ public class BlockSkillManager : SingletonMono<BlockSkillManager>
     {
         // Scans for the first run of three or more equal ids, removes it and returns true. Only
         // one run goes per call.
-        bool flag = false;
+        bool hasMatch = false;
         int lastSkillId = -1;
         List<BlockSkillMono> destroyList = new List<BlockSkillMono>();
         for (int i = 0; i < blockSKillList.Count; i++)
@@ -188,7 +188,7 @@ public class BlockSkillManager : SingletonMono<BlockSkillManager>
                 // close it.
                 if (i == blockSKillList.Count - 1 && destroyList.Count >= 3)
                 {
-                    flag = true;
+                    hasMatch = true;
 
                     for (int j = 0; j < destroyList.Count; j++)
                     {
@@ -215,7 +215,7 @@ public class BlockSkillManager : SingletonMono<BlockSkillManager>
                 }
                 else
                 {
-                    flag = true;
+                    hasMatch = true;
                     for (int j = 0; j < destroyList.Count; j++)
                     {
                         BlockSkillMono destroyBlockSkillMono = destroyList[j];
@@ -231,7 +231,7 @@ public class BlockSkillManager : SingletonMono<BlockSkillManager>
                 }
             }
         }
-        return flag;
+        return hasMatch;
     }
 
     /// <summary>

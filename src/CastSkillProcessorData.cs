@@ -7,8 +7,8 @@ public class CastSkillProcessorData
 {
     public bool resetSkillQueue;
 
-    public CastSkillProcessorData(bool refreshSkill)
+    public CastSkillProcessorData(bool resetSkillQueue)
     {
-        resetSkillQueue = refreshSkill;
+        this.resetSkillQueue = resetSkillQueue;
     }
 }

@@ -13,8 +13,8 @@ public class CatWallControl:ControlBase
     {
         var actionControl = GameObject.Instantiate(ResourceManager.Instance.LoadEnemy("SPUM/SPUM_Units/CatWall"), position, Quaternion.identity).GetComponent<CatWallControl>();
         actionControl.Init();
-        var immuneBackOffBuff = new ImmuneControlBuff(actionControl);
-        BuffUtil.TakeBuff(actionControl, immuneBackOffBuff);
+        var immuneControlBuff = new ImmuneControlBuff(actionControl);
+        BuffUtil.TakeBuff(actionControl, immuneControlBuff);
         return actionControl;
     }
 

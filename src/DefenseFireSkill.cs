@@ -50,11 +50,11 @@ public class DefenseFireSkill:BaseSkill
 	private float GetDemageValue()
 	{
 		// The bonus adds up per stack: level 1 with two stacks gives 1.0, shown as 100%.
-		float num = 0f;
+		float demageValue = 0f;
 		for (int i = 0; i < this.count; i++)
 		{
-			num += SkillConst.Defense_Fire_Increase_Demage + (this.CaculateSkillLevel() - 1) * SkillConst.Defense_Fire_LevelUp_Add_Increase_Demage;
+			demageValue += SkillConst.Defense_Fire_Increase_Demage + (this.CaculateSkillLevel() - 1) * SkillConst.Defense_Fire_LevelUp_Add_Increase_Demage;
 		}
-		return num;
+		return demageValue;
 	}
 }

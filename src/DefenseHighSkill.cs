@@ -44,12 +44,12 @@ public class DefenseHighSkill:BaseSkill
 	private float GetInvincibleTime()
 	{
 		// Stacks add time: level 2 with two stacks gives 8 seconds.
-		float num = 0f;
+		float invincibleTime = 0f;
 		for (int i = 0; i < this.count; i++)
 		{
-			num += SkillConst.Defense_High_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Defense_High_LevelUp_Time;
+			invincibleTime += SkillConst.Defense_High_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Defense_High_LevelUp_Time;
 		}
-		Debug.Log("Invincible time:" + num);
-		return num;
+		Debug.Log("Invincible time:" + invincibleTime);
+		return invincibleTime;
 	}
 }

@@ -16,10 +16,10 @@ public class DefenseMiddleSkill : BaseSkill
     {
         // Takes the level from the enemy skill at index 4 rather than from this instance, so the
         // cast scales with what the enemy AI has learned.
-        ISkill epDef = SingletonMono<SkillManager>.Instance.GetEnemySkill(SkillConst.Defense_Low_ID);
+        ISkill enemyDefenseLow = SingletonMono<SkillManager>.Instance.GetEnemySkill(SkillConst.Defense_Low_ID);
         DefenseMiddleSkill def = new DefenseMiddleSkill();
         def.SetCaster(controlBase);
-        def.SetSkillLevel(epDef.GetSkillLevel());
+        def.SetSkillLevel(enemyDefenseLow.GetSkillLevel());
         def.Create();
     }
 
@@ -27,10 +27,10 @@ public class DefenseMiddleSkill : BaseSkill
     {
         // Level comes from the player's skill at index 4; a fresh instance is built per cast so
         // its caster and level are separate from this template.
-        ISkill pDef = SingletonMono<SkillManager>.Instance.GetSkill(SkillConst.Defense_Low_ID);
+        ISkill playerDefenseLow = SingletonMono<SkillManager>.Instance.GetSkill(SkillConst.Defense_Low_ID);
         DefenseMiddleSkill def = new DefenseMiddleSkill();
         def.SetCaster(controlBase);
-        def.SetSkillLevel(pDef.GetSkillLevel());
+        def.SetSkillLevel(playerDefenseLow.GetSkillLevel());
         def.Create();
     }
 

@@ -10,8 +10,8 @@ public class DemonKingEnemy : EnemyControl
     {
         var control = GameObject.Instantiate(ResourceManager.Instance.LoadEnemy(EnemyPath + enemyType.ToString()), position, EnemySpawner.instance.enemySpawnPosition.rotation).GetComponent<DemonKingEnemy>();
         control.InitEnemy(GetEnemySkill());
-        var immuneBackOffBuff = new ImmuneControlBuff(control);
-        BuffUtil.TakeBuff(control, immuneBackOffBuff);
+        var immuneControlBuff = new ImmuneControlBuff(control);
+        BuffUtil.TakeBuff(control, immuneControlBuff);
         control.ChangeAttackSpeed();
         SingletonMono<UnitManager>.Instance.AddEnemyControl(control);
         return control;

@@ -35,9 +35,9 @@ public class DizzyBuff : BuffBase
             if (((BuffProcessorData)data).buff.GetBuffEffectType() == GetBuffEffectType())
             {
                 IBuff dizzyBuff = ((BuffProcessorData)data).buff;
-                float resetTime = GetRestTime();
+                float restTime = GetRestTime();
                 // Durations add up despite RefreshTime cover: 1 second left plus a new 2 gives 3.
-                SetRestTime(dizzyBuff.GetRestTime() + resetTime);
+                SetRestTime(dizzyBuff.GetRestTime() + restTime);
                 ((BuffProcessorData)data).buff = null;
             }
         }

@@ -42,10 +42,10 @@ public class FinalSkill:BaseSkill
 
 	public override void ProcessEffect()
 	{
-		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
-		for (int i = 0; i < agaogaUnit.Count; i++)
+		List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		for (int i = 0; i < againstUnits.Count; i++)
 		{
-			ControlBase controlBase = agaogaUnit[i];
+			ControlBase controlBase = againstUnits[i];
 			// Every opposing unit takes the full damage, then a stun and a burn that last the same
 			// time.
 			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
@@ -66,14 +66,14 @@ public class FinalSkill:BaseSkill
 	private int CaculateDemage()
 	{
 		// Each stack adds one full hit; level 2 gives 240 per stack before attackParam scales it.
-		int num = 0;
+		int demage = 0;
 		for (int i = 0; i < this.count; i++)
 		{
-			int num2 = SkillConst.Final_Skill_Attack + (int)(SkillConst.Final_Skill_Attack * ((this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Attack));
-			num2 = (int)(this.GetCaster().attackParam * num2);
-			num += num2;
+			int stackDemage = SkillConst.Final_Skill_Attack + (int)(SkillConst.Final_Skill_Attack * ((this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Attack));
+			stackDemage = (int)(this.GetCaster().attackParam * stackDemage);
+			demage += stackDemage;
 		}
-		return num;
+		return demage;
 	}
 
 	private int CaculateLastDemage()
@@ -84,13 +84,13 @@ public class FinalSkill:BaseSkill
 
 	private float CaculateLastTime()
 	{
-		float num = 0f;
+		float lastTime = 0f;
 		// Stacks add time: level 1 with two stacks gives 6 seconds.
 		for (int i = 0; i < this.count; i++)
 		{
-			num += SkillConst.Final_Skill_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Time;
+			lastTime += SkillConst.Final_Skill_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Final_Skill_LevelUp_Add_Time;
 		}
-		return num;
+		return lastTime;
 	}
 
 	private void GiveComboSkill()

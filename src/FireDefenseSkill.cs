@@ -52,11 +52,11 @@ public class FireDefenseSkill:BaseSkill
 	{
 		// Each stack adds the per-level ratio, so the sum can go past 1 with enough stacks or
 		// levels.
-		float num = 0f;
+		float percentage = 0f;
 		for (int i = 0; i < this.count; i++)
 		{
-			num += SkillConst.Fire_Defense_Reflex + (this.CaculateSkillLevel() - 1) * SkillConst.Fire_Defense_LevelUp_Add_Reflex;
+			percentage += SkillConst.Fire_Defense_Reflex + (this.CaculateSkillLevel() - 1) * SkillConst.Fire_Defense_LevelUp_Add_Reflex;
 		}
-		return num;
+		return percentage;
 	}
 }

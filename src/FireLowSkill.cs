@@ -31,10 +31,10 @@ public class FireLowSkill : BaseSkill
         SkillMono fireSkill = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
         // Spawns slightly ahead of and above the caster so the projectile starts clear of its
         // body.
-        Vector3 vector3 = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
+        Vector3 spawnPos = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
         // A positive x scale gives 0 degrees and a negative one gives -180, so the projectile
         // faces the way the caster is turned.
-        fire.SetSkillMono(GameObject.Instantiate(fireSkill, vector3, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
+        fire.SetSkillMono(GameObject.Instantiate(fireSkill, spawnPos, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
         fire.GetSkillMono().SetSkill(fire);
         fire.Create();
 
@@ -65,29 +65,29 @@ public class FireLowSkill : BaseSkill
     /// </summary>
     private List<ControlBase> CaculateEffectUnit(ControlBase controlBase)
     {
-        List<ControlBase> list = new List<ControlBase>();
-        list.Add(controlBase);
+        List<ControlBase> targets = new List<ControlBase>();
+        targets.Add(controlBase);
         int effectCount = SkillConst.Fire_Low_Last_Target_Count;
-        Vector3 vector_1 = controlBase.transform.position;
+        Vector3 hitPos = controlBase.transform.position;
         List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(GetCaster());
         for (int i = 0; i < againstUnits.Count; i++)
         {
             ControlBase c = againstUnits[i];
-            Vector3 vector_2 = c.transform.position;
-            if (Vector3.Distance(vector_1, vector_2) < SkillConst.Fire_Low_Last_Target_Range && !list.Contains(c))
+            Vector3 unitPos = c.transform.position;
+            if (Vector3.Distance(hitPos, unitPos) < SkillConst.Fire_Low_Last_Target_Range && !targets.Contains(c))
             {
-                if (list.Count > effectCount - 1)
+                if (targets.Count > effectCount - 1)
                 {
                     break;
                 }
                 else
                 {
-                    list.Add(c);
+                    targets.Add(c);
                 }
             }
         }
 
-        return list;
+        return targets;
     }
 
     public override int GetAIAttackPower()

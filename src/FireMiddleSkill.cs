@@ -21,16 +21,16 @@ public class FireMiddleSkill : BaseSkill
     {
         // The enemy level comes from enemy skill index 2, while the player cast reads player skill
         // index 2.
-        ISkill epFire = SingletonMono<SkillManager>.Instance.GetEnemySkill(SkillConst.Fire_Low_ID);
+        ISkill enemyFireLow = SingletonMono<SkillManager>.Instance.GetEnemySkill(SkillConst.Fire_Low_ID);
         ISkill fire = new FireMiddleSkill();
         fire.SetCaster(controlBase);
-        fire.SetSkillLevel(epFire.GetSkillLevel());
+        fire.SetSkillLevel(enemyFireLow.GetSkillLevel());
 
         SkillMono fireSkill = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
         // The offset spawns the projectile just ahead of and above the caster.
-        Vector3 vector3 = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
+        Vector3 spawnPos = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
         // The rotation is 0 degrees when facing right and -180 when the x scale is negative.
-        fire.SetSkillMono(GameObject.Instantiate(fireSkill, vector3, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
+        fire.SetSkillMono(GameObject.Instantiate(fireSkill, spawnPos, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
         fire.GetSkillMono().SetSkill(fire);
         fire.Create();
 
@@ -39,14 +39,14 @@ public class FireMiddleSkill : BaseSkill
     }
     public override void Cast(ControlBase controlBase, int count)
     {
-        ISkill pfire = SingletonMono<SkillManager>.Instance.GetSkill(SkillConst.Fire_Low_ID);
+        ISkill playerFireLow = SingletonMono<SkillManager>.Instance.GetSkill(SkillConst.Fire_Low_ID);
         ISkill fire = new FireMiddleSkill();
         fire.SetCaster(controlBase);
-        fire.SetSkillLevel(pfire.GetSkillLevel());
+        fire.SetSkillLevel(playerFireLow.GetSkillLevel());
 
         SkillMono fireSkill = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
-        Vector3 vector3 = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
-        fire.SetSkillMono(GameObject.Instantiate(fireSkill, vector3, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
+        Vector3 spawnPos = fire.GetCaster().transform.position + fire.GetCaster().transform.right * 0.01f + fire.GetCaster().transform.up * 0.1f;
+        fire.SetSkillMono(GameObject.Instantiate(fireSkill, spawnPos, Quaternion.Euler(0, 0, (Mathf.Sign(fire.GetCaster().transform.localScale.x) - 1) * 90)));
         fire.GetSkillMono().SetSkill(fire);
         fire.Create();
 
@@ -75,29 +75,29 @@ public class FireMiddleSkill : BaseSkill
     /// </summary>
     private List<ControlBase> CaculateEffectUnit(ControlBase controlBase)
     {
-        List<ControlBase> list = new List<ControlBase>();
-        list.Add(controlBase);
+        List<ControlBase> targets = new List<ControlBase>();
+        targets.Add(controlBase);
         int effectCount = SkillConst.Fire_Low_Last_Target_Count;
-        Vector3 vector_1 = controlBase.transform.position;
+        Vector3 hitPos = controlBase.transform.position;
         List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(GetCaster());
         for (int i = 0; i < againstUnits.Count; i++)
         {
             ControlBase c = againstUnits[i];
-            Vector3 vector_2 = c.transform.position;
-            if (Vector3.Distance(vector_1, vector_2) < SkillConst.Fire_Low_Last_Target_Range && !list.Contains(c))
+            Vector3 unitPos = c.transform.position;
+            if (Vector3.Distance(hitPos, unitPos) < SkillConst.Fire_Low_Last_Target_Range && !targets.Contains(c))
             {
-                if (list.Count > effectCount - 1)
+                if (targets.Count > effectCount - 1)
                 {
                     break;
                 }
                 else
                 {
-                    list.Add(c);
+                    targets.Add(c);
                 }
             }
         }
 
-        return list;
+        return targets;
     }
     public override int GetAIAttackPower()
     {

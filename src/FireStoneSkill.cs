@@ -51,10 +51,10 @@ public class FireStoneSkill:BaseSkill
 		{
 			return;
 		}
-		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
-		for (int i = 0; i < agaogaUnit.Count; i++)
+		List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		for (int i = 0; i < againstUnits.Count; i++)
 		{
-			ControlBase controlBase = agaogaUnit[i];
+			ControlBase controlBase = againstUnits[i];
 			EffectUtils.TakeEffect(controlBase, "SkillEffect/HitEffect/FireLow", ControlSkeletonEnum.Body);
 			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
 			// The burn lasts a fixed 5 seconds at any level; only its damage per tick grows.
@@ -70,19 +70,19 @@ public class FireStoneSkill:BaseSkill
 
 	private int CaculateDemage()
 	{
-		int num = 0;
+		int demage = 0;
 		for (int i = 0; i < this.count; i++)
 		{
 			// Level 3 gives 150 + 45 = 195 per stack, which is then scaled by attackParam when a
 			// caster exists.
-			int num2 = SkillConst.Fire_Stone_Attack + (int)(SkillConst.Fire_Stone_Attack * (SkillConst.Fire_Stone_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
+			int stackDemage = SkillConst.Fire_Stone_Attack + (int)(SkillConst.Fire_Stone_Attack * (SkillConst.Fire_Stone_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
 			if (this.GetCaster() != null)
 			{
-				num2 = (int)(this.GetCaster().attackParam * num2);
+				stackDemage = (int)(this.GetCaster().attackParam * stackDemage);
 			}
-			num += num2;
+			demage += stackDemage;
 		}
-		return num;
+		return demage;
 	}
 
 	private int CaculateContinueDemage()

@@ -38,17 +38,17 @@ public class FireWaterSkill:BaseSkill
 
 	public override void ProcessEffect()
 	{
-		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
-		float num = 1f;
+		List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		float demageRatio = 1f;
 		// Damage falls off along the target list: the first unit takes 100%, the second 80%, and
 		// from the fifth on each takes 20%.
-		for (int i = 0; i < agaogaUnit.Count; i++)
+		for (int i = 0; i < againstUnits.Count; i++)
 		{
-			ControlBase controlBase = agaogaUnit[i];
+			ControlBase controlBase = againstUnits[i];
 			EffectUtils.TakeEffect(controlBase, "SkillEffect/HitEffect/FireLow", ControlSkeletonEnum.Body);
-			DemageUtil.TakeDemage(controlBase, this.GetCaster(), (int)(this.CaculateDemage() * num), this.GetId(), false, 0);
+			DemageUtil.TakeDemage(controlBase, this.GetCaster(), (int)(this.CaculateDemage() * demageRatio), this.GetId(), false, 0);
 			// The clamp keeps the multiplier at 0.2 or above however many targets there are.
-			num = Mathf.Clamp(num - 0.2f, 0.2f, 1f);
+			demageRatio = Mathf.Clamp(demageRatio - 0.2f, 0.2f, 1f);
 		}
 		this.Destroy();
 	}
@@ -60,18 +60,18 @@ public class FireWaterSkill:BaseSkill
 
 	private int CaculateDemage()
 	{
-		int num = 0;
+		int demage = 0;
 		for (int i = 0; i < this.count; i++)
 		{
 			// Level 2 gives 250 + 62 = 312 per stack before attackParam.
-			int num2 = SkillConst.Fire_Water_Attack + (int)(SkillConst.Fire_Water_Attack * (SkillConst.Fire_Water_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
+			int stackDemage = SkillConst.Fire_Water_Attack + (int)(SkillConst.Fire_Water_Attack * (SkillConst.Fire_Water_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
 			if (this.GetCaster() != null)
 			{
-				num2 = (int)(this.GetCaster().attackParam * num2);
+				stackDemage = (int)(this.GetCaster().attackParam * stackDemage);
 			}
-			num += num2;
+			demage += stackDemage;
 		}
-		return num;
+		return demage;
 	}
 
 	public override int GetAttack()

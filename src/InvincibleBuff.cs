@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class InvincibleBuff : BuffBase
 {
-    public InvincibleBuff(ControlBase controlBase, float resetTime) : base(controlBase, BuffType.GetDemage | BuffType.Continuous | BuffType.AddBuff, BuffEffectType.PositiveBuff | BuffEffectType.Invincible, BuffCoverType.AddUpTime, resetTime)
+    public InvincibleBuff(ControlBase controlBase, float restTime) : base(controlBase, BuffType.GetDemage | BuffType.Continuous | BuffType.AddBuff, BuffEffectType.PositiveBuff | BuffEffectType.Invincible, BuffCoverType.AddUpTime, restTime)
     {
     }
 
@@ -30,9 +30,9 @@ public class InvincibleBuff : BuffBase
             else if (buffEffectType == GetBuffEffectType())
             {
                 IBuff invincibleBuff = ((BuffProcessorData)data).buff;
-                float resetTime = GetRestTime();
+                float restTime = GetRestTime();
                 // Durations add up: 2 seconds left plus a new 3 gives 5.
-                SetRestTime(resetTime + invincibleBuff.GetRestTime());
+                SetRestTime(restTime + invincibleBuff.GetRestTime());
                 ((BuffProcessorData)data).buff = null;
             }
         }

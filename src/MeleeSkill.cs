@@ -21,8 +21,8 @@ public class MeleeSkill : BaseSkill
         SkillMono meleeSkill = ResourceManager.Instance.LoadSKill(EffectPrefixPath + GetTexturePath());
         // The offset spawns the strike just ahead of and above the caster; the rotation follows
         // the sign of its x scale.
-        Vector3 vector3 = melee.GetCaster().transform.position + melee.GetCaster().transform.right * 0.01f + melee.GetCaster().transform.up * 0.1f;
-        melee.SetSkillMono(GameObject.Instantiate(meleeSkill, vector3, Quaternion.Euler(0, 0, (Mathf.Sign(melee.GetCaster().transform.localScale.x) - 1) * 90)));
+        Vector3 spawnPos = melee.GetCaster().transform.position + melee.GetCaster().transform.right * 0.01f + melee.GetCaster().transform.up * 0.1f;
+        melee.SetSkillMono(GameObject.Instantiate(meleeSkill, spawnPos, Quaternion.Euler(0, 0, (Mathf.Sign(melee.GetCaster().transform.localScale.x) - 1) * 90)));
         melee.GetSkillMono().SetSkill(melee);
         melee.Create();
     }

@@ -108,13 +108,13 @@ public class StoneHighSkill : BaseSkill
         {
             // Per charge, level 1 gives 250 and level 3 gives 250 + 100 = 350, before the caster's
             // attackParam multiplier.
-            int a = SkillConst.Stone_High_Attack + ((int)(SkillConst.Stone_High_Attack * (SkillConst.Stone_High_LevelUp_Add_Attack * (CaculateSkillLevel() - 1))));
+            int stackDemage = SkillConst.Stone_High_Attack + ((int)(SkillConst.Stone_High_Attack * (SkillConst.Stone_High_LevelUp_Add_Attack * (CaculateSkillLevel() - 1))));
             if (GetCaster() != null)
             {
-                a = (int)(GetCaster().attackParam * a);
+                stackDemage = (int)(GetCaster().attackParam * stackDemage);
             }
 
-            demage += a;
+            demage += stackDemage;
         }
 
         return demage;

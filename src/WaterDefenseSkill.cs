@@ -54,11 +54,11 @@ public class WaterDefenseSkill:BaseSkill
 	{
 		// A count of zero still yields 5 seconds; any other count sums per-stack time, for example
 		// level 2 with two stacks gives 12.
-		float num = (this.count != 0) ? 0 : SkillConst.Water_Defense_Last_Time;
+		float suckTime = (this.count != 0) ? 0 : SkillConst.Water_Defense_Last_Time;
 		for (int i = 0; i < this.count; i++)
 		{
-			num += SkillConst.Water_Defense_Last_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Defense_LevelUp_Add_Last_Time;
+			suckTime += SkillConst.Water_Defense_Last_Time + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Defense_LevelUp_Add_Last_Time;
 		}
-		return num;
+		return suckTime;
 	}
 }

@@ -58,13 +58,13 @@ public class WaterFireSkill:BaseSkill
 			ControlBase controlBase = this.GetEffectUnit().First<ControlBase>();
 			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
 			EffectUtils.TakeEffect(controlBase, "SkillEffect/HitEffect/WaterFire", ControlSkeletonEnum.Body);
-			List<ControlBase> list = this.CaculateEffectUnit(controlBase);
-			for (int i = 0; i < list.Count; i++)
+			List<ControlBase> splashUnits = this.CaculateEffectUnit(controlBase);
+			for (int i = 0; i < splashUnits.Count; i++)
 			{
-				ControlBase controlBase2 = list[i];
-				EffectUtils.TakeEffect(controlBase2, "SkillEffect/HitEffect/WaterLowHit", ControlSkeletonEnum.Body);
-				DemageUtil.TakeDemage(controlBase2, this.GetCaster(), this.CaculateSputteringDemage(), this.GetId(), false, 0);
-				EffectUtils.TakeEffect(controlBase2, "SkillEffect/HitEffect/WaterFireSputtering", ControlSkeletonEnum.Body);
+				ControlBase splashUnit = splashUnits[i];
+				EffectUtils.TakeEffect(splashUnit, "SkillEffect/HitEffect/WaterLowHit", ControlSkeletonEnum.Body);
+				DemageUtil.TakeDemage(splashUnit, this.GetCaster(), this.CaculateSputteringDemage(), this.GetId(), false, 0);
+				EffectUtils.TakeEffect(splashUnit, "SkillEffect/HitEffect/WaterFireSputtering", ControlSkeletonEnum.Body);
 			}
 			this.Destroy();
 		}
@@ -72,19 +72,19 @@ public class WaterFireSkill:BaseSkill
 
 	private List<ControlBase> CaculateEffectUnit(ControlBase controlBase)
 	{
-		List<ControlBase> list = new List<ControlBase>();
-		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
-		for (int i = 0; i < agaogaUnit.Count; i++)
+		List<ControlBase> splashUnits = new List<ControlBase>();
+		List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		for (int i = 0; i < againstUnits.Count; i++)
 		{
-			ControlBase controlBase2 = agaogaUnit[i];
+			ControlBase againstUnit = againstUnits[i];
 			// Every opposing unit except the one struck directly gets splash, so the main target
 			// is not hit twice.
-			if (controlBase2 != controlBase)
+			if (againstUnit != controlBase)
 			{
-				list.Add(controlBase2);
+				splashUnits.Add(againstUnit);
 			}
 		}
-		return list;
+		return splashUnits;
 	}
 
 	public override int GetAIAttackPower()
@@ -94,17 +94,17 @@ public class WaterFireSkill:BaseSkill
 
 	private int CaculateDemage()
 	{
-		int num = 0;
+		int demage = 0;
 		for (int i = 0; i < this.count; i++)
 		{
-			int num2 = SkillConst.Water_Fire_Attack + (int)(SkillConst.Water_Fire_Attack * ((this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Attack));
+			int stackDemage = SkillConst.Water_Fire_Attack + (int)(SkillConst.Water_Fire_Attack * ((this.CaculateSkillLevel() - 1) * SkillConst.Water_Fire_LevelUp_Add_Attack));
 			if (this.GetCaster() != null)
 			{
-				num2 = (int)(this.GetCaster().attackParam * num2);
+				stackDemage = (int)(this.GetCaster().attackParam * stackDemage);
 			}
-			num += num2;
+			demage += stackDemage;
 		}
-		return num;
+		return demage;
 	}
 
 	private int CaculateSputteringDemage()

@@ -74,7 +74,7 @@ public class WaterHighSkill : BaseSkill
         int demage = 0;
         for (int i = 0; i < count; i++)
         {
-            int a = SkillConst.Water_High_Attack + (int)(SkillConst.Water_High_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Water_High_LevelUp_Add_Attack));
+            int stackDemage = SkillConst.Water_High_Attack + (int)(SkillConst.Water_High_Attack * ((CaculateSkillLevel() - 1) * SkillConst.Water_High_LevelUp_Add_Attack));
             // Rolled separately for each charge; isCri keeps only the last roll, and that choice
             // picks the hit effect.
             isCri = IsCritical();
@@ -82,11 +82,11 @@ public class WaterHighSkill : BaseSkill
             {
                 // The critical multiplier applies only when a caster exists, even though a
                 // critical was rolled.
-                a = isCri ? (int)(a * GetCriticalRatio()) : a;
-                a = (int)(GetCaster().attackParam * a);
+                stackDemage = isCri ? (int)(stackDemage * GetCriticalRatio()) : stackDemage;
+                stackDemage = (int)(GetCaster().attackParam * stackDemage);
             }
 
-            demage += a;
+            demage += stackDemage;
         }
 
         return demage;
@@ -95,10 +95,10 @@ public class WaterHighSkill : BaseSkill
     private bool IsCritical()
     {
         // Critical chance: 0.1 at level 1, 0.2 at level 3.
-        float b = SkillConst.Water_High_Crit_Rate + (CaculateSkillLevel() - 1) * SkillConst.Water_High_Crit_Rate_Add;
+        float criticalRate = SkillConst.Water_High_Crit_Rate + (CaculateSkillLevel() - 1) * SkillConst.Water_High_Crit_Rate_Add;
         float randomValue = Random.Range(0f, 1f);
-        Debug.Log("IsCritical:" + b + " " + randomValue);
-        return randomValue < b;
+        Debug.Log("IsCritical:" + criticalRate + " " + randomValue);
+        return randomValue < criticalRate;
     }
 
     private float GetCriticalRatio()

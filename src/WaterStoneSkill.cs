@@ -49,10 +49,10 @@ public class WaterStoneSkill:BaseSkill
 		{
 			return;
 		}
-		List<ControlBase> agaogaUnit = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
-		for (int i = 0; i < agaogaUnit.Count; i++)
+		List<ControlBase> againstUnits = SingletonMono<UnitManager>.Instance.GetAgainstUnit(this.GetCaster());
+		for (int i = 0; i < againstUnits.Count; i++)
 		{
-			ControlBase controlBase = agaogaUnit[i];
+			ControlBase controlBase = againstUnits[i];
 			DemageUtil.TakeDemage(controlBase, this.GetCaster(), this.CaculateDemage(), this.GetId(), false, 0);
 			// Slow time depends only on level, while the speed factor stacks with count.
 			BuffUtil.TakeBuff(controlBase, new DecreaseSpeedBuff(controlBase, this.CaculateDecreaseSpeedTime(), this.CaculateDecreaseSpeedValue()));
@@ -67,24 +67,24 @@ public class WaterStoneSkill:BaseSkill
 
 	private int CaculateDemage()
 	{
-		int num = 0;
+		int demage = 0;
 		for (int i = 0; i < this.count; i++)
 		{
-			int num2 = SkillConst.Water_Stone_Attack + (int)(SkillConst.Water_Stone_Attack * (SkillConst.Water_Stone_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
+			int stackDemage = SkillConst.Water_Stone_Attack + (int)(SkillConst.Water_Stone_Attack * (SkillConst.Water_Stone_LevelUp_Add_Attack * (this.CaculateSkillLevel() - 1)));
 			if (this.GetCaster() != null)
 			{
-				num2 = (int)(this.GetCaster().attackParam * num2);
+				stackDemage = (int)(this.GetCaster().attackParam * stackDemage);
 			}
-			num += num2;
+			demage += stackDemage;
 		}
-		return num;
+		return demage;
 	}
 
 	private float CaculateDecreaseSpeedValue()
 	{
-		float num = SkillConst.Water_Stone_Decrease_Speed + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Stone_LevelUp_Add_Decrease_Speed;
+		float decreaseSpeed = SkillConst.Water_Stone_Decrease_Speed + (this.CaculateSkillLevel() - 1) * SkillConst.Water_Stone_LevelUp_Add_Decrease_Speed;
 		// Stacks multiply: level 1 with two stacks gives 0.8 * 0.8 = 0.64 of normal speed.
-		return Mathf.Pow(1f - num, this.count);
+		return Mathf.Pow(1f - decreaseSpeed, this.count);
 	}
 
 	private float CaculateDecreaseSpeedTime()
