@@ -36,10 +36,10 @@ public class FireStoneSkill:BaseSkill
 		fireStoneSkill.SetCaster(controlBase);
 		fireStoneSkill.SetSkillLevel(this.GetSkillLevel());
 		fireStoneSkill.Create();
-		GameObject gameObject = ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/FireStone", Vector3.up * 1.6f, Quaternion.identity);
+		GameObject effect = ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/FireStone", Vector3.up * 1.6f, Quaternion.identity);
 		// The effect is mirrored by the sign of the caster's x scale so it faces the same way as
 		// the caster.
-		gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x * Mathf.Sign(fireStoneSkill.GetCaster().transform.localScale.x), gameObject.transform.localScale.y, gameObject.transform.localScale.z);
+		effect.transform.localScale = new Vector3(effect.transform.localScale.x * Mathf.Sign(fireStoneSkill.GetCaster().transform.localScale.x), effect.transform.localScale.y, effect.transform.localScale.z);
 	}
 
 	public override void ProcessEffect()

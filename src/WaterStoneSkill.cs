@@ -35,11 +35,11 @@ public class WaterStoneSkill:BaseSkill
 		waterStoneSkill.SetCaster(controlBase);
 		waterStoneSkill.SetSkillLevel(this.GetSkillLevel());
 		waterStoneSkill.Create();
-		GameObject gameObject = ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/WaterStone", Vector3.up * 1.6f, Quaternion.identity);
-		gameObject.transform.localScale = new Vector3(gameObject.transform.localScale.x * Mathf.Sign(waterStoneSkill.GetCaster().transform.localScale.x), gameObject.transform.localScale.y, gameObject.transform.localScale.z);
+		GameObject effect = ResourceManager.Instance.LoadEffect("SkillEffect/HitEffect/WaterStone", Vector3.up * 1.6f, Quaternion.identity);
+		effect.transform.localScale = new Vector3(effect.transform.localScale.x * Mathf.Sign(waterStoneSkill.GetCaster().transform.localScale.x), effect.transform.localScale.y, effect.transform.localScale.z);
 		// The effect lifetime uses the template's level, which Cast copies over, so it matches the
 		// slow.
-		gameObject.GetComponent<WaterStoneEffect>().SetDestroy(this.CaculateDecreaseSpeedTime());
+		effect.GetComponent<WaterStoneEffect>().SetDestroy(this.CaculateDecreaseSpeedTime());
 	}
 
 	public override void ProcessEffect()
