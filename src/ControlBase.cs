@@ -304,10 +304,10 @@ public abstract class ControlBase : MonoBehaviour
     // 触发技能释放buff类型效果
     protected void HandleCastSkill()
     {
-        CastSkillProcessorData propertyProcessorData = CreateCastSkillProcessData();
+        CastSkillProcessorData castSkillProcessorData = CreateCastSkillProcessData();
         List<IBuff> effectBuffs = BuffFilter.GetEffectBuff(buffList, BuffType.CastSkill);
-        CastSkillProcessorData postPropertyProcessorData = castSkillBuffProcessor.ProcessBuff(propertyProcessorData, effectBuffs);
-        ApplyCastSkillProcessData(postPropertyProcessorData);
+        CastSkillProcessorData postCastSkillProcessorData = castSkillBuffProcessor.ProcessBuff(castSkillProcessorData, effectBuffs);
+        ApplyCastSkillProcessData(postCastSkillProcessorData);
     }
 
     // 表现效果buff类型效果

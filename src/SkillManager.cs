@@ -296,20 +296,20 @@ public class SkillManager : SingletonMono<SkillManager>
         }
 
         //随机赠送
-        List<int> random = new List<int>();
+        List<int> givenIndexes = new List<int>();
         // Draws distinct random indices until giveCount are granted; this branch is reached only
         // when giveCount is smaller than the learned count, so the loop ends.
         while (giveCount > 0)
         {
             //随机Index
             int index = UnityEngine.Random.Range(0, comboLearn.Count);
-            if (!random.Contains(index))
+            if (!givenIndexes.Contains(index))
             {
                 Debug.LogError("Give SKill");
                 int skillId = comboLearn[index];
                 ComboSuccess(skillId);
                 giveCount--;
-                random.Add(index);
+                givenIndexes.Add(index);
             }
         }
     }
