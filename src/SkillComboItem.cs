@@ -51,19 +51,19 @@ public class SkillComboItem : MonoBehaviour
     public SkillComboItem()
     {
         Dictionary<int, string> triggerDic = new Dictionary<int, string>();
-        triggerDic.Add(9, "MagicCircle/WaterSkillTrigger");
-        triggerDic.Add(10, "MagicCircle/WaterSkillTrigger");
-        triggerDic.Add(11, "MagicCircle/WaterSkillTrigger");
-        triggerDic.Add(12, "MagicCircle/FIRESkillTrigger");
-        triggerDic.Add(13, "MagicCircle/FIRESkillTrigger");
-        triggerDic.Add(14, "MagicCircle/FIRESkillTrigger");
-        triggerDic.Add(15, "MagicCircle/StoneSkillTrigger");
-        triggerDic.Add(16, "MagicCircle/StoneSkillTrigger");
-        triggerDic.Add(17, "MagicCircle/StoneSkillTrigger");
-        triggerDic.Add(18, "MagicCircle/DefenseSkillTrigger");
-        triggerDic.Add(19, "MagicCircle/DefenseSkillTrigger");
-        triggerDic.Add(20, "MagicCircle/DefenseSkillTrigger");
-        triggerDic.Add(21, "MagicCircle/FinalSkillTrigger");
+        triggerDic.Add(SkillConst.Water_High_ID, "MagicCircle/WaterSkillTrigger");
+        triggerDic.Add(SkillConst.Water_Fire_ID, "MagicCircle/WaterSkillTrigger");
+        triggerDic.Add(SkillConst.Water_Defense_ID, "MagicCircle/WaterSkillTrigger");
+        triggerDic.Add(SkillConst.Fire_Stone_ID, "MagicCircle/FIRESkillTrigger");
+        triggerDic.Add(SkillConst.Fire_Water_ID, "MagicCircle/FIRESkillTrigger");
+        triggerDic.Add(SkillConst.Fire_Defense_ID, "MagicCircle/FIRESkillTrigger");
+        triggerDic.Add(SkillConst.Stone_High_ID, "MagicCircle/StoneSkillTrigger");
+        triggerDic.Add(SkillConst.Water_Stone_ID, "MagicCircle/StoneSkillTrigger");
+        triggerDic.Add(SkillConst.Stone_Defense_ID, "MagicCircle/StoneSkillTrigger");
+        triggerDic.Add(SkillConst.Defense_Fire_ID, "MagicCircle/DefenseSkillTrigger");
+        triggerDic.Add(SkillConst.Defense_Water_ID, "MagicCircle/DefenseSkillTrigger");
+        triggerDic.Add(SkillConst.Defense_High_ID, "MagicCircle/DefenseSkillTrigger");
+        triggerDic.Add(SkillConst.Final_Skill_ID, "MagicCircle/FinalSkillTrigger");
         triggerResourceDic = triggerDic;
     }
     

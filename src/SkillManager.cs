@@ -391,18 +391,18 @@ public class SkillManager : SingletonMono<SkillManager>
     //组合规则
     private List<List<int>> comboList = new List<List<int>>
     {
-        new List<int> { 1, 7, 9 },
-        new List<int> { 1, 6, 10 },
-        new List<int> { 1, 8, 11 },
-        new List<int> { 2, 7, 12 },
-        new List<int> { 2, 5, 13 },
-        new List<int> { 2, 8, 14 },
-        new List<int> { 3, 6, 15 },
-        new List<int> { 3, 5, 16 },
-        new List<int> { 3, 8, 17 },
-        new List<int> { 4, 6, 18 },
-        new List<int> { 4, 5, 19 },
-        new List<int> { 4, 7, 20 }
+        new List<int> { SkillConst.Water_Low_ID, SkillConst.Stone_Middle_ID, SkillConst.Water_High_ID },
+        new List<int> { SkillConst.Water_Low_ID, SkillConst.Fire_Middle_ID, SkillConst.Water_Fire_ID },
+        new List<int> { SkillConst.Water_Low_ID, SkillConst.Defense_Middle_ID, SkillConst.Water_Defense_ID },
+        new List<int> { SkillConst.Fire_Low_ID, SkillConst.Stone_Middle_ID, SkillConst.Fire_Stone_ID },
+        new List<int> { SkillConst.Fire_Low_ID, SkillConst.Water_Middle_ID, SkillConst.Fire_Water_ID },
+        new List<int> { SkillConst.Fire_Low_ID, SkillConst.Defense_Middle_ID, SkillConst.Fire_Defense_ID },
+        new List<int> { SkillConst.Stone_Low_ID, SkillConst.Fire_Middle_ID, SkillConst.Stone_High_ID },
+        new List<int> { SkillConst.Stone_Low_ID, SkillConst.Water_Middle_ID, SkillConst.Water_Stone_ID },
+        new List<int> { SkillConst.Stone_Low_ID, SkillConst.Defense_Middle_ID, SkillConst.Stone_Defense_ID },
+        new List<int> { SkillConst.Defense_Low_ID, SkillConst.Fire_Middle_ID, SkillConst.Defense_Fire_ID },
+        new List<int> { SkillConst.Defense_Low_ID, SkillConst.Water_Middle_ID, SkillConst.Defense_Water_ID },
+        new List<int> { SkillConst.Defense_Low_ID, SkillConst.Stone_Middle_ID, SkillConst.Defense_High_ID }
     };
 
 
