@@ -12,7 +12,7 @@ public class WaterHighSkill : BaseSkill
         SetId((int)SkillId.WaterHigh);
         SetTexturePath("WaterHighIcon");
         // The shown chance is the one IsCritical rolls.
-        SetSkillDetails(string.Format(SkillConst.Water_High_Description, (SkillConst.Water_High_Crit_Rate + (CaculateSkillLevel() - 1) * SkillConst.Water_High_Crit_Rate_Add) * 100,
+        SetSkillDetails(string.Format(SkillConst.Water_High_Description, GetCriticalRate() * 100,
             GetCriticalRatio() * 100));
         SetSkillRank(SkillRank.Combe);
         SetSkillType(SkillType.Attack);
@@ -94,11 +94,16 @@ public class WaterHighSkill : BaseSkill
 
     private bool IsCritical()
     {
-        // Critical chance: 0.1 at level 1, 0.2 at level 3.
-        float criticalRate = SkillConst.Water_High_Crit_Rate + (CaculateSkillLevel() - 1) * SkillConst.Water_High_Crit_Rate_Add;
+        float criticalRate = GetCriticalRate();
         float randomValue = Random.Range(0f, 1f);
         Debug.Log("IsCritical:" + criticalRate + " " + randomValue);
         return randomValue < criticalRate;
+    }
+
+    private float GetCriticalRate()
+    {
+        // Critical chance: 0.1 at level 1, 0.2 at level 3.
+        return SkillConst.Water_High_Crit_Rate + (CaculateSkillLevel() - 1) * SkillConst.Water_High_Crit_Rate_Add;
     }
 
     private float GetCriticalRatio()
